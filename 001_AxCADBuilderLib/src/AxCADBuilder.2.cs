@@ -412,13 +412,13 @@ namespace AxCADBuilderLib
         /// <summary>
         ///   TagsElements
         /// </summary>
-        public virtual object TagsElements(int nTag)
+        public virtual CADBuilderLib.DrawElements TagsElements(int nTag)
         {
             if ((this.activeControl == null))
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("TagsElements", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object result = this.activeControl.TagsElements(nTag);
+            CADBuilderLib.DrawElements result = this.activeControl.TagsElements(nTag);
             return result;
         }
         

@@ -1,10 +1,10 @@
 /*
- * Forwards every read and write of these drawing-control properties to the shared ocx field, which
- * all members use and none of them changes. Each accessor first tests ocx for null; if it is null,
+ * Forwards every read and write of these drawing-control properties to the shared activeControl field, which
+ * all members use and none of them changes. Each accessor first tests activeControl for null; if it is null,
  * it throws InvalidActiveXStateException naming the property and whether a get or a set was tried.
  * Otherwise it passes the value through in one call, with no check, conversion or caching. Because
  * each property is marked DesignerSerializationVisibility.Hidden, the Windows Forms designer
- * writes none of them into generated code, so values must be set in code at run time once ocx is
+ * writes none of them into generated code, so values must be set in code at run time once activeControl is
  * non-null.
  */
 namespace AxCADBuilderLib
@@ -25,29 +25,29 @@ namespace AxCADBuilderLib
         {
             get
             {
-                // The test runs on every access, not once, so a read works only if ocx is non-null
+                // The test runs on every access, not once, so a read works only if activeControl is non-null
                 // at that moment. Without it, the failure would be a NullReferenceException that
                 // names no property.
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     // This literal must match the property name by hand. If the property is
                     // renamed and this string is not edited, the exception keeps naming the old
                     // property.
                     throw new AxHost.InvalidActiveXStateException("DimToleStr1", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                // The text comes straight from ocx on every read and nothing is cached here. Two
+                // The text comes straight from activeControl on every read and nothing is cached here. Two
                 // reads can therefore differ if the control changed the value in between.
-                return this.ocx.DimToleStr1;
+                return this.activeControl.DimToleStr1;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimToleStr1", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // A null or empty string is passed on unchanged; the wrapper neither trims it nor
                 // puts a default in its place.
-                this.ocx.DimToleStr1 = value;
+                this.activeControl.DimToleStr1 = value;
             }
         }
 
@@ -60,24 +60,24 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     // PropertyGet marks the exception as a failed read. The setter below passes
                     // PropertySet for the same name, so a handler can tell a failed read from a
                     // failed write.
                     throw new AxHost.InvalidActiveXStateException("DimToleStr2", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return this.ocx.DimToleStr2;
+                return this.activeControl.DimToleStr2;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimToleStr2", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                // This write goes only to ocx.DimToleStr2. No wrapper code links it to
+                // This write goes only to activeControl.DimToleStr2. No wrapper code links it to
                 // DimToleStr1, which keeps whatever it held.
-                this.ocx.DimToleStr2 = value;
+                this.activeControl.DimToleStr2 = value;
             }
         }
 
@@ -88,25 +88,25 @@ namespace AxCADBuilderLib
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public virtual string DimBeforeStr
         {
-            // This getter does nothing beyond the null test and one call on ocx. Any exception
+            // This getter does nothing beyond the null test and one call on activeControl. Any exception
             // other than InvalidActiveXStateException therefore comes from that call.
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimBeforeStr", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return this.ocx.DimBeforeStr;
+                return this.activeControl.DimBeforeStr;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimBeforeStr", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // The text reaches the control exactly as given. The wrapper enforces no length or
                 // format, so any such limit must be checked before this assignment.
-                this.ocx.DimBeforeStr = value;
+                this.activeControl.DimBeforeStr = value;
             }
         }
 
@@ -118,24 +118,24 @@ namespace AxCADBuilderLib
         public virtual string DimAfterStr
         {
             // DimAfterStr and DimBeforeStr have adjacent DispIds, 44 and 43, but share no code;
-            // each reaches ocx through its own member.
+            // each reaches activeControl through its own member.
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimAfterStr", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return this.ocx.DimAfterStr;
+                return this.activeControl.DimAfterStr;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimAfterStr", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                // The setter stores nothing in the wrapper. A later read of DimAfterStr asks ocx
+                // The setter stores nothing in the wrapper. A later read of DimAfterStr asks activeControl
                 // again rather than returning this value.
-                this.ocx.DimAfterStr = value;
+                this.activeControl.DimAfterStr = value;
             }
         }
 
@@ -148,24 +148,24 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimDecimal", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The result is a 16-bit short, not text, so it always lies between -32768 and
                 // 32767.
-                return this.ocx.DimDecimal;
+                return this.activeControl.DimDecimal;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimDecimal", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // A caller holding an int must cast it. In an unchecked context (short)40000 wraps
-                // to -25536, and that wrapped number is what reaches ocx, because no range test
+                // to -25536, and that wrapped number is what reaches activeControl, because no range test
                 // happens here.
-                this.ocx.DimDecimal = value;
+                this.activeControl.DimDecimal = value;
             }
         }
 
@@ -178,23 +178,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimRndType", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The short is returned as the control reports it. No code here maps numbers to
                 // named choices, so callers compare raw values.
-                return this.ocx.DimRndType;
+                return this.activeControl.DimRndType;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimRndType", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // Any short, including zero or a negative number, is forwarded; whether the
-                // control accepts it is decided inside the call on ocx.
-                this.ocx.DimRndType = value;
+                // control accepts it is decided inside the call on activeControl.
+                this.activeControl.DimRndType = value;
             }
         }
 
@@ -207,23 +207,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimTextDist", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // Unlike the short-typed members around it, this value is a 32-bit int. It spans
                 // -2147483648 to 2147483647 and needs no cast from ordinary int arithmetic.
-                return this.ocx.DimTextDist;
+                return this.activeControl.DimTextDist;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimTextDist", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // Zero and negative distances pass through unchecked. Any rejection would come
-                // from the call on ocx, not from this wrapper.
-                this.ocx.DimTextDist = value;
+                // from the call on activeControl, not from this wrapper.
+                this.activeControl.DimTextDist = value;
             }
         }
 
@@ -239,21 +239,21 @@ namespace AxCADBuilderLib
                 // Testing before the dereference keeps this failure an
                 // InvalidActiveXStateException. Callers can catch that type apart from errors
                 // raised inside the control.
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimTextSepType", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return this.ocx.DimTextSepType;
+                return this.activeControl.DimTextSepType;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimTextSepType", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // The value is a short, so an enum or int held by the caller must be cast
                 // explicitly before it is assigned here.
-                this.ocx.DimTextSepType = value;
+                this.activeControl.DimTextSepType = value;
             }
         }
 
@@ -266,23 +266,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimZeroSup", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The result is a plain bool with exactly two states. The wrapper adds no third
                 // "not set" state before the control has been configured.
-                return this.ocx.DimZeroSup;
+                return this.activeControl.DimZeroSup;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimZeroSup", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                // Setting the same value twice makes two calls on ocx; the wrapper does not skip a
+                // Setting the same value twice makes two calls on activeControl; the wrapper does not skip a
                 // write when the value is unchanged.
-                this.ocx.DimZeroSup = value;
+                this.activeControl.DimZeroSup = value;
             }
         }
 
@@ -295,21 +295,21 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimRadiusMark", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return this.ocx.DimRadiusMark;
+                return this.activeControl.DimRadiusMark;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
-                    // The setter has its own null test. A write made before ocx exists throws with
+                    // The setter has its own null test. A write made before activeControl exists throws with
                     // PropertySet; it is not saved and applied later.
                     throw new AxHost.InvalidActiveXStateException("DimRadiusMark", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.DimRadiusMark = value;
+                this.activeControl.DimRadiusMark = value;
             }
         }
 
@@ -322,21 +322,21 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimDiameterMark", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return this.ocx.DimDiameterMark;
+                return this.activeControl.DimDiameterMark;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimDiameterMark", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // DimRadiusMark, DimDiameterMark and DimFilletMark are written independently.
-                // Setting one leaves the other two as ocx holds them.
-                this.ocx.DimDiameterMark = value;
+                // Setting one leaves the other two as activeControl holds them.
+                this.activeControl.DimDiameterMark = value;
             }
         }
 
@@ -349,21 +349,21 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimFilletMark", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The result is not remembered, so a loop that reads this flag makes one call on
-                // ocx per pass. Keep it in a local when reading it repeatedly.
-                return this.ocx.DimFilletMark;
+                // activeControl per pass. Keep it in a local when reading it repeatedly.
+                return this.activeControl.DimFilletMark;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimFilletMark", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.DimFilletMark = value;
+                this.activeControl.DimFilletMark = value;
             }
         }
 
@@ -376,23 +376,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimAngleMode", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                // The mode is read as a short straight from ocx. The wrapper defines no set of
+                // The mode is read as a short straight from activeControl. The wrapper defines no set of
                 // allowed values.
-                return this.ocx.DimAngleMode;
+                return this.activeControl.DimAngleMode;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimAngleMode", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // The assignment is the only step after the null test, so the control holds the
                 // new mode as soon as this call returns without throwing.
-                this.ocx.DimAngleMode = value;
+                this.activeControl.DimAngleMode = value;
             }
         }
 
@@ -405,23 +405,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimArrowColor", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The color comes back as a short, not a System.Drawing.Color. No conversion is
                 // done, so callers must treat it as the control's own number.
-                return this.ocx.DimArrowColor;
+                return this.activeControl.DimArrowColor;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimArrowColor", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // To pass a System.Drawing.Color, the caller must first turn it into the control's
                 // short value; the wrapper does not do that mapping.
-                this.ocx.DimArrowColor = value;
+                this.activeControl.DimArrowColor = value;
             }
         }
 
@@ -434,21 +434,21 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimArrowLnType", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                // The line type is a short read directly from ocx. Reading it has no side effect
+                // The line type is a short read directly from activeControl. Reading it has no side effect
                 // in the wrapper.
-                return this.ocx.DimArrowLnType;
+                return this.activeControl.DimArrowLnType;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimArrowLnType", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.DimArrowLnType = value;
+                this.activeControl.DimArrowLnType = value;
             }
         }
 
@@ -461,23 +461,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimArrowLnWidth", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The width is a short, so widths over 32767 cannot be expressed through this
                 // property.
-                return this.ocx.DimArrowLnWidth;
+                return this.activeControl.DimArrowLnWidth;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimArrowLnWidth", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // The arrow width is written on its own. The color and line type above are
                 // separate properties and stay as they were.
-                this.ocx.DimArrowLnWidth = value;
+                this.activeControl.DimArrowLnWidth = value;
             }
         }
 
@@ -490,21 +490,21 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimArrowType", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return this.ocx.DimArrowType;
+                return this.activeControl.DimArrowType;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimArrowType", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // The arrow type is forwarded as a raw short. No table of types exists in this
                 // code to check it against.
-                this.ocx.DimArrowType = value;
+                this.activeControl.DimArrowType = value;
             }
         }
 
@@ -517,23 +517,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimArrowSize", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // DimArrowSize uses int, while the other arrow properties use short. Values above
                 // 32767 fit here but would not fit DimArrowLnWidth.
-                return this.ocx.DimArrowSize;
+                return this.activeControl.DimArrowSize;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimArrowSize", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // A size of zero or below is forwarded like any other int; the wrapper does not
                 // clamp it.
-                this.ocx.DimArrowSize = value;
+                this.activeControl.DimArrowSize = value;
             }
         }
 
@@ -546,21 +546,21 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimSlineColor", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The same short color form as DimArrowColor, but read from a separate member of
-                // ocx, so the two colors can differ.
-                return this.ocx.DimSlineColor;
+                // activeControl, so the two colors can differ.
+                return this.activeControl.DimSlineColor;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimSlineColor", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.DimSlineColor = value;
+                this.activeControl.DimSlineColor = value;
             }
         }
 
@@ -573,21 +573,21 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimSlineLnType", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                return this.ocx.DimSlineLnType;
+                return this.activeControl.DimSlineLnType;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimSlineLnType", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                // The line type is passed unchanged; the exception above is thrown only when ocx
+                // The line type is passed unchanged; the exception above is thrown only when activeControl
                 // is null, never for the value itself.
-                this.ocx.DimSlineLnType = value;
+                this.activeControl.DimSlineLnType = value;
             }
         }
 
@@ -600,20 +600,20 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimSlineLnWidth", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                // The width is a 16-bit short, read fresh from ocx on each access.
-                return this.ocx.DimSlineLnWidth;
+                // The width is a 16-bit short, read fresh from activeControl on each access.
+                return this.activeControl.DimSlineLnWidth;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimSlineLnWidth", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.DimSlineLnWidth = value;
+                this.activeControl.DimSlineLnWidth = value;
             }
         }
 
@@ -626,23 +626,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimSlineDist", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The distance is a 32-bit int. Unlike the short-typed line widths, a caller's int
                 // needs no cast.
-                return this.ocx.DimSlineDist;
+                return this.activeControl.DimSlineDist;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimSlineDist", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                // Negative or very large distances pass straight to ocx. Any limit lives in the
+                // Negative or very large distances pass straight to activeControl. Any limit lives in the
                 // control, not here.
-                this.ocx.DimSlineDist = value;
+                this.activeControl.DimSlineDist = value;
             }
         }
 
@@ -655,21 +655,21 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimSlineOver", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The value is an int read without caching; read it again after a write to see
                 // what the control actually kept.
-                return this.ocx.DimSlineOver;
+                return this.activeControl.DimSlineOver;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimSlineOver", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.DimSlineOver = value;
+                this.activeControl.DimSlineOver = value;
             }
         }
 
@@ -682,22 +682,22 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimTextWidth", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The width is read as an int with no unit conversion in the wrapper.
-                return this.ocx.DimTextWidth;
+                return this.activeControl.DimTextWidth;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimTextWidth", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // Zero or negative widths are forwarded unchanged; the assignment is the setter's
                 // only effect.
-                this.ocx.DimTextWidth = value;
+                this.activeControl.DimTextWidth = value;
             }
         }
 
@@ -710,23 +710,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DrawLock", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                // The flag is read live from ocx. Code that checks it before a drawing step sees
+                // The flag is read live from activeControl. Code that checks it before a drawing step sees
                 // the control's current state, not one stored by this wrapper.
-                return this.ocx.DrawLock;
+                return this.activeControl.DrawLock;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DrawLock", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // The wrapper only stores the flag on the control; no code here refuses other
                 // property writes while it is true.
-                this.ocx.DrawLock = value;
+                this.activeControl.DrawLock = value;
             }
         }
 
@@ -739,23 +739,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("ColorPallets", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The palette data travels as one string. The wrapper neither splits nor parses
                 // it, so its layout is defined only by the control.
-                return this.ocx.ColorPallets;
+                return this.activeControl.ColorPallets;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("ColorPallets", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // The whole string replaces the control's value in one call. There is no way here
                 // to change part of it without passing the full text.
-                this.ocx.ColorPallets = value;
+                this.activeControl.ColorPallets = value;
             }
         }
 
@@ -768,21 +768,21 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DrawAreaColor", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The background color is a short, like the arrow and extension-line colors, and
                 // gets the same lack of conversion.
-                return this.ocx.DrawAreaColor;
+                return this.activeControl.DrawAreaColor;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DrawAreaColor", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.DrawAreaColor = value;
+                this.activeControl.DrawAreaColor = value;
             }
         }
 
@@ -795,23 +795,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintLineWidths", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The line widths come back as a single string, not a numeric array. Callers must
                 // parse the text themselves.
-                return this.ocx.PrintLineWidths;
+                return this.activeControl.PrintLineWidths;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintLineWidths", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // The string is forwarded unchanged, so a malformed list is caught, if at all,
-                // only inside the call on ocx.
-                this.ocx.PrintLineWidths = value;
+                // only inside the call on activeControl.
+                this.activeControl.PrintLineWidths = value;
             }
         }
 
@@ -824,21 +824,21 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("CursorType", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                // The cursor setting is a short read straight from ocx. Nothing links it to
+                // The cursor setting is a short read straight from activeControl. Nothing links it to
                 // CursorFree, which is read separately.
-                return this.ocx.CursorType;
+                return this.activeControl.CursorType;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("CursorType", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.CursorType = value;
+                this.activeControl.CursorType = value;
             }
         }
 
@@ -851,22 +851,22 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("GridSize", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The grid size is a short, so it cannot exceed 32767 through this property.
-                return this.ocx.GridSize;
+                return this.activeControl.GridSize;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("GridSize", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // Zero or a negative size is forwarded like any other short; the wrapper adds no
                 // check.
-                this.ocx.GridSize = value;
+                this.activeControl.GridSize = value;
             }
         }
 
@@ -879,21 +879,21 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("AutoSnap", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The snapping flag comes back as a bool on each read, with no value kept in the
                 // wrapper.
-                return this.ocx.AutoSnap;
+                return this.activeControl.AutoSnap;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("AutoSnap", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.AutoSnap = value;
+                this.activeControl.AutoSnap = value;
             }
         }
 
@@ -906,23 +906,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("SelectMode", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                // The selection mode is a raw short from ocx. Its meaning is not defined in this
+                // The selection mode is a raw short from activeControl. Its meaning is not defined in this
                 // code.
-                return this.ocx.SelectMode;
+                return this.activeControl.SelectMode;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("SelectMode", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // SelectMode and SelectType are set by separate calls; changing one does not
                 // change the other in this wrapper.
-                this.ocx.SelectMode = value;
+                this.activeControl.SelectMode = value;
             }
         }
 
@@ -935,20 +935,20 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("PointSize", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The point size is a 16-bit short, read fresh on each access.
-                return this.ocx.PointSize;
+                return this.activeControl.PointSize;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("PointSize", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.PointSize = value;
+                this.activeControl.PointSize = value;
             }
         }
 
@@ -961,21 +961,21 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("SelectType", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The value is read independently of SelectMode, even though both are short
                 // selection settings.
-                return this.ocx.SelectType;
+                return this.activeControl.SelectType;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("SelectType", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.SelectType = value;
+                this.activeControl.SelectType = value;
             }
         }
 
@@ -988,20 +988,20 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("RubberWidth", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                // The width is a short from ocx, with no scaling applied here.
-                return this.ocx.RubberWidth;
+                // The width is a short from activeControl, with no scaling applied here.
+                return this.activeControl.RubberWidth;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("RubberWidth", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.RubberWidth = value;
+                this.activeControl.RubberWidth = value;
             }
         }
 
@@ -1014,23 +1014,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("UndoCount", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The undo setting is an int, the only 32-bit integer outside the dimension group
                 // and the text width.
-                return this.ocx.UndoCount;
+                return this.activeControl.UndoCount;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("UndoCount", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // Zero and negative counts are forwarded unchanged. Any rule about their meaning
                 // belongs to the control, not this wrapper.
-                this.ocx.UndoCount = value;
+                this.activeControl.UndoCount = value;
             }
         }
 
@@ -1043,21 +1043,21 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("CursorFree", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // Despite the name, this is a short, not a bool, so callers compare it as a
                 // number.
-                return this.ocx.CursorFree;
+                return this.activeControl.CursorFree;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("CursorFree", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                this.ocx.CursorFree = value;
+                this.activeControl.CursorFree = value;
             }
         }
 
@@ -1070,23 +1070,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimAngle", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                // The angle is a double read straight from ocx, with no unit conversion in the
+                // The angle is a double read straight from activeControl, with no unit conversion in the
                 // wrapper.
-                return this.ocx.DimAngle;
+                return this.activeControl.DimAngle;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("DimAngle", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                // NaN and infinities are forwarded, since the setter tests only ocx, not the
+                // NaN and infinities are forwarded, since the setter tests only activeControl, not the
                 // value.
-                this.ocx.DimAngle = value;
+                this.activeControl.DimAngle = value;
             }
         }
 
@@ -1099,23 +1099,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintWidthAutoScale", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The scaling flag is a bool read live. PrintLineWidths stays a separate string
                 // that this flag does not change in the wrapper.
-                return this.ocx.PrintWidthAutoScale;
+                return this.activeControl.PrintWidthAutoScale;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("PrintWidthAutoScale", AxHost.ActiveXInvokeKind.PropertySet);
                 }
                 // Writing the flag leaves PrintLineWidths and LineWidthSizes as they were, since
                 // each is forwarded by its own setter.
-                this.ocx.PrintWidthAutoScale = value;
+                this.activeControl.PrintWidthAutoScale = value;
             }
         }
 
@@ -1128,23 +1128,23 @@ namespace AxCADBuilderLib
         {
             get
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("LineWidthSizes", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
                 // The sizes come back as one string, like PrintLineWidths. Callers must parse the
                 // text to get separate numbers.
-                return this.ocx.LineWidthSizes;
+                return this.activeControl.LineWidthSizes;
             }
             set
             {
-                if ((this.ocx == null))
+                if ((this.activeControl == null))
                 {
                     throw new AxHost.InvalidActiveXStateException("LineWidthSizes", AxHost.ActiveXInvokeKind.PropertySet);
                 }
-                // The whole string is handed to ocx in one assignment. Like every setter here, it
-                // runs only after the null test confirms ocx exists.
-                this.ocx.LineWidthSizes = value;
+                // The whole string is handed to activeControl in one assignment. Like every setter here, it
+                // runs only after the null test confirms activeControl exists.
+                this.activeControl.LineWidthSizes = value;
             }
         }
     }

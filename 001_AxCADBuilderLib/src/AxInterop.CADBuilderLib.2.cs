@@ -352,13 +352,13 @@ namespace AxCADBuilderLib
             return retVal;
         }
 
-        public virtual object DrawElement(int nElmNo)
+        public virtual CADBuilderLib.DrawElement DrawElement(int nElmNo)
         {
             if ((this.activeControl == null))
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DrawElement", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retVal = this.activeControl.DrawElement(nElmNo);
+            CADBuilderLib.DrawElement retVal = this.activeControl.DrawElement(nElmNo);
             return retVal;
         }
 
@@ -482,13 +482,13 @@ namespace AxCADBuilderLib
             return retVal;
         }
 
-        public virtual object LayerElements(short nLayerNo)
+        public virtual CADBuilderLib.DrawElements LayerElements(short nLayerNo)
         {
             if ((this.activeControl == null))
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("LayerElements", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retVal = this.activeControl.LayerElements(nLayerNo);
+            CADBuilderLib.DrawElements retVal = this.activeControl.LayerElements(nLayerNo);
             return retVal;
         }
 
@@ -542,13 +542,13 @@ namespace AxCADBuilderLib
             return retVal;
         }
 
-        public virtual object MaskedElements()
+        public virtual CADBuilderLib.DrawElements MaskedElements()
         {
             if ((this.activeControl == null))
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MaskedElements", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retVal = this.activeControl.MaskedElements();
+            CADBuilderLib.DrawElements retVal = this.activeControl.MaskedElements();
             return retVal;
         }
 

@@ -544,6 +544,22 @@ namespace AxCADBuilderLib {
             }
         }
 
+        [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Hidden)]
+        public virtual short LineColor {
+            get {
+                if ((this.activeControl == null)) {
+                    throw new global::System.Windows.Forms.AxHost.InvalidActiveXStateException("LineColor", global::System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertyGet);
+                }
+                return this.activeControl.LineColor;
+            }
+            set {
+                if ((this.activeControl == null)) {
+                    throw new global::System.Windows.Forms.AxHost.InvalidActiveXStateException("LineColor", global::System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet);
+                }
+                this.activeControl.LineColor = value;
+            }
+        }
+
         public event _DCADBuilderEvents_OnButtonDownEventHandler OnButtonDown {
             add {
                 _DCADBuilderEvents_OnButtonDownEventHandler h = this.onButtonDownHandler;

@@ -112,6 +112,36 @@ namespace AxCADBuilderLib
 
     public partial class AxCADBuilder : AxHost
     {
+        private CADBuilderLib._DCADBuilder activeControl;
+
+        private AxCADBuilderEventMulticaster eventMulticaster;
+
+        private AxHost.ConnectionPointCookie cookie;
+
+        private _DCADBuilderEvents_OnButtonDownEventHandler onButtonDownHandler;
+        private _DCADBuilderEvents_KeyPressEventHandler keyPressHandler;
+        private _DCADBuilderEvents_KeyDownEventHandler keyDownHandler;
+        private _DCADBuilderEvents_KeyUpEventHandler keyUpHandler;
+        private EventHandler DblClickHandler;
+        private _DCADBuilderEvents_OnMouseMoveEventHandler OnMouseMoveHandler;
+        private _DCADBuilderEvents_OnButtonUpEventHandler OnButtonUpHandler;
+        private _DCADBuilderEvents_OnStatusUpdateEventHandler OnStatusUpdateHandler;
+        private _DCADBuilderEvents_OnMouseWheelEventHandler OnMouseWheelHandler;
+        private _DCADBuilderEvents_OnGrabBeforeUpdateEventHandler OnGrabBeforeUpdateHandler;
+        private _DCADBuilderEvents_OnGrabUpdatedEventHandler OnGrabUpdatedHandler;
+        private _DCADBuilderEvents_OnGrabSelectedEventHandler OnGrabSelectedHandler;
+        private _DCADBuilderEvents_OnDXFLoadStatusEventHandler OnDXFLoadStatusHandler;
+        private EventHandler OnErrorMemoryHandler;
+        private _DCADBuilderEvents_OnMouseWheelExEventHandler OnMouseWheelExHandler;
+
+        public AxCADBuilder() :
+                base("7b3d5e1a-4c2f-4e8b-9a61-0d5c3f2b8e47")
+        {
+            // Where no ActiveX gets attached (Mono has no COM, so AttachInterfaces never runs),
+            // the managed stand-in of the control serves every member.
+            this.activeControl = new CADBuilderLib.CADBuilderClass();
+        }
+
         protected override void CreateSink()
         {
             try

@@ -13,8 +13,8 @@
 using System;
 using System.Data;
 using System.Linq;
-using K_BIM_COMMON_LIB.DataObject;
-using K_BIM_COMMON_LIB.Utility;
+using SELNORO_COMMON_LIB.DataObject;
+using SELNORO_COMMON_LIB.Utility;
 using MELVALIA.DataBase;
 using MELVALIA.Base;
 
@@ -180,7 +180,7 @@ namespace MELVALIA {
 										motuKei1 = StringUtility.ConvertKei(hashiraDanmen.tyutoShukin1Kei);
 									}
 									string keiSum2 = "";
-									if (hashiraDanmen.tyutoShukin1Kei == "") {
+									if (hashiraDanmen.tyukyakuShukin1Kei == "") {
 										//1行目の径にnullが入っている場合は3行目を径の値として使う
 										keiSum2 = StringUtility.ConvertKei(hashiraDanmen.tyukyakuShukin3Kei);
 									} else {
@@ -214,7 +214,7 @@ namespace MELVALIA {
 										zaisyuSum1 = getAndChkTekkinZaishuCode(hashiraDanmen.tyutoShukin1Zaishu, motuKei1); // 変換前のmodel径
 									}
 									string zaisyuSum2 = "";
-									if (hashiraDanmen.tyutoShukin1Zaishu == "") {
+									if (hashiraDanmen.tyukyakuShukin1Zaishu == "") {
 										zaisyuSum2 = getAndChkTekkinZaishuCode(hashiraDanmen.tyukyakuShukin3Zaishu, keiSum2); // 変換前のmodel径
 									} else {
 										zaisyuSum2 = getAndChkTekkinZaishuCode(hashiraDanmen.tyukyakuShukin1Zaishu, keiSum2); // 変換前のmodel径
@@ -379,7 +379,7 @@ namespace MELVALIA {
 										motuKei2 = StringUtility.ConvertKei(hashiraDanmen.tyutoShukin2Kei);
 									}
 									string keiSum4 = "";
-									if (hashiraDanmen.tyutoShukin2Kei == "") {
+									if (hashiraDanmen.tyukyakuShukin2Kei == "") {
 										//2行目の径にnullが入っている場合は4行目を径の値として使う
 										keiSum4 = StringUtility.ConvertKei(hashiraDanmen.tyukyakuShukin4Kei);
 									} else {
@@ -408,7 +408,7 @@ namespace MELVALIA {
 									}
 									//計算結果径の材種名
 									string zaisyuSum4 = "";
-									if (hashiraDanmen.tyutoShukin2Zaishu == "") {
+									if (hashiraDanmen.tyukyakuShukin2Zaishu == "") {
 										zaisyuSum4 = getAndChkTekkinZaishuCode(hashiraDanmen.tyukyakuShukin4Zaishu, keiSum4); // 変換前のmodel径
 									} else {
 										zaisyuSum4 = getAndChkTekkinZaishuCode(hashiraDanmen.tyukyakuShukin2Zaishu, keiSum4); // 変換前のmodel径

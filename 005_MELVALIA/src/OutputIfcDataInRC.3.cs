@@ -1,8 +1,8 @@
 using System;
 using System.Data;
 using System.Linq;
-using K_BIM_COMMON_LIB.DataObject;
-using K_BIM_COMMON_LIB.Utility;
+using SELNORO_COMMON_LIB.DataObject;
+using SELNORO_COMMON_LIB.Utility;
 
 namespace MELVALIA
 {

@@ -10,8 +10,8 @@
  */
 using System;
 using System.Linq;
-using K_BIM_COMMON_LIB.DataObject;
-using K_BIM_COMMON_LIB.Utility;
+using SELNORO_COMMON_LIB.DataObject;
+using SELNORO_COMMON_LIB.Utility;
 using System.Data;
 using MELVALIA.Base;
 using MELVALIA.DataBase;

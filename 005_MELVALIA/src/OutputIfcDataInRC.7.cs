@@ -15,13 +15,13 @@ using System.Linq;
 using System.Data;
 using MELVALIA.Base;
 using MELVALIA.DataBase;
-using K_BIM_COMMON_LIB.Utility;
-using K_BIM_COMMON_LIB.DataObject;
+using SELNORO_COMMON_LIB.Utility;
+using SELNORO_COMMON_LIB.DataObject;
 
 namespace MELVALIA
 {
     /// <summary>IFCデータ（ＲＣ造系）を出力するクラスです。</summary>
-    public class OutputIfcDataInRC : OutputBase
+    public partial class OutputIfcDataInRC : OutputBase
     {
         /// <summary>
         /// Source model read by both create methods, which dereference its lists first. A null
@@ -45,6 +45,118 @@ namespace MELVALIA
         private Dictionary<string, string> _concreteKyodoDic;
         private Dictionary<string, string> _katawakuShubetsuDic;
         private Dictionary<string, string> _tekkinZaishuDic;
+
+        /// <summary>
+        /// Floor code (kaiHyojiCd) to its two-character floor label, for the vertical members
+        /// (footings, columns, walls, stairs, parapets) and the horizontal ones (beams, slabs);
+        /// the label of the top floor of each runs the wall and slab lists from "F ".
+        /// </summary>
+        private Dictionary<string, string> _suityokuKaiDic;
+        private Dictionary<string, string> _suiheiKaiDic;
+        private String _maxSuityokuKai;
+        private String _maxSuiheiKai;
+
+        /// <summary>
+        /// 物件データベースのリストテーブルを出力する: reads the masters of the project's
+        /// database, labels the floors of the section list, and writes the twelve list tables.
+        /// A table that fails is logged through LogUtility and the others are still written.
+        /// </summary>
+        public void output(SectionList sectionList, String bukkenName)
+        {
+            _sectionList = sectionList;
+            _bukkenName = bukkenName;
+            readMstData();
+
+            _suityokuKaiDic = createKaiDic(sectionList.lKisoDanmen.Select(s => s.kaiHyojiCd)
+                .Concat(sectionList.lNunoKisoDanmen.Select(s => s.kaiHyojiCd))
+                .Concat(sectionList.lHashiraDanmen.Select(s => s.kaiHyojiCd))
+                .Concat(sectionList.lKabeDanmen.Select(s => s.kaiHyojiCd))
+                .Concat(sectionList.lKaidanDanmen.Select(s => s.kaiHyojiCd))
+                .Concat(sectionList.lParapetDanmen.Select(s => s.kaiHyojiCd)));
+            _suiheiKaiDic = createKaiDic(sectionList.lHariDanmen.Select(s => s.kaiHyojiCd)
+                .Concat(sectionList.lYukaDanmen.Select(s => s.kaiHyojiCd)));
+            _maxSuityokuKai = getMaxKai(_suityokuKaiDic);
+            _maxSuiheiKai = getMaxKai(_suiheiKaiDic);
+
+            createKisoListData();
+            createHashiraListData();
+            createHariListData();
+            createYukaListData();
+            createKabeListData();
+            createTikakabeListData();
+            createKaidanListData();
+            createParapetListData();
+            createTateguListData();
+            createKuiHiroiData();
+            createKuiListData();
+            createSleeveListData();
+        }
+
+        /// <summary>
+        /// Reads the five masters (名称 → コード) of the project's database. When they cannot be
+        /// read, the failure is logged and the lists are written with blank codes.
+        /// </summary>
+        private void readMstData()
+        {
+            _yotoMstDic = new Dictionary<string, string>();
+            _kozoMstDic = new Dictionary<string, string>();
+            _concreteKyodoDic = new Dictionary<string, string>();
+            _katawakuShubetsuDic = new Dictionary<string, string>();
+            _tekkinZaishuDic = new Dictionary<string, string>();
+            try
+            {
+                using (var dba = new DataBaseAccess(createConnectionString(_bukkenName)))
+                {
+                    readMst(dba, "用途マスタ", _yotoMstDic);
+                    readMst(dba, "構造マスタ", _kozoMstDic);
+                    readMst(dba, "コンクリート強度マスタ", _concreteKyodoDic);
+                    readMst(dba, "型枠種別マスタ", _katawakuShubetsuDic);
+                    readMst(dba, "鉄筋材種マスタ", _tekkinZaishuDic);
+                }
+            }
+            catch (Exception ex)
+            {
+                LogUtility.AddMsgList("E", string.Format(Properties.Resources.EA002_016, ex.Message));
+            }
+        }
+
+        private static void readMst(DataBaseAccess dba, String tableName, Dictionary<string, string> dic)
+        {
+            using (var dt = dba.getDataTableAll(tableName))
+            {
+                foreach (DataRow row in dt.Rows)
+                {
+                    dic[row["名称"].ToString()] = row["コード"].ToString();
+                }
+            }
+        }
+
+        /// <summary>
+        /// A floor code is the floor number: 0 is the foundation, labelled "F ", and 1 to 99 are
+        /// labelled by their number left-aligned in two characters ("2 ", "12"). Any other code
+        /// has no label and is left out, so a member on it fails its table.
+        /// </summary>
+        private static Dictionary<string, string> createKaiDic(IEnumerable<string> kaiHyojiCds)
+        {
+            var kaiDic = new Dictionary<string, string>();
+            foreach (string kaiHyojiCd in kaiHyojiCds)
+            {
+                int kai;
+                if (int.TryParse(kaiHyojiCd, out kai) && 0 <= kai && kai <= 99)
+                {
+                    kaiDic[kaiHyojiCd] = kai == 0 ? "F " : string.Format("{0,-2}", kai);
+                }
+            }
+            return kaiDic;
+        }
+
+        /// <summary>
+        /// The label of the highest floor code, two spaces when there is none.
+        /// </summary>
+        private static String getMaxKai(Dictionary<string, string> kaiDic)
+        {
+            return kaiDic.OrderBy(k => NumericUtility.ParseInt(k.Key)).Select(k => k.Value).DefaultIfEmpty(string.Format("{0,2}", "")).Last();
+        }
 
         /// <summary>
         /// Writes one 杭リスト row per distinct converted mark. Rows are built in memory and sent by a

@@ -10,8 +10,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using K_BIM_COMMON_LIB.Utility;
-using K_BIM_COMMON_LIB.DataObject;
+using SELNORO_COMMON_LIB.Utility;
+using SELNORO_COMMON_LIB.DataObject;
 using MELVALIA.DataBase;
 using MELVALIA.Base;
 

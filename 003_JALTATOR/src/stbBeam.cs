@@ -277,7 +277,7 @@ namespace JALTATOR
                                 }
 
                                 //StbSecBar_Arrangement_Joint
-                                foreach (XElement eStbSecBeam_Start_Center_End_Section in eStbSecBar_Arrangements.Elements("StbSecBeam_Start_Center_End_Section"))
+                                foreach (XElement eStbSecBeam_Start_Center_End_Section in eStbSecBar_Arrangements.Elements("StbSecBeam_Start_End_Section"))
                                 {
                                     sValue = stbCommonFunc.GetXMLAttribute(eStbSecBeam_Start_Center_End_Section, ATTRNAME_POS);
                                     if (sValue == "START")
@@ -603,7 +603,7 @@ namespace JALTATOR
                                 }
 
                                 //StbSecBar_Arrangement_Joint
-                                foreach (XElement eStbSecBeam_Start_Center_End_Section in eStbSecBar_Arrangements.Elements("StbSecBeam_Start_Center_End_Section"))
+                                foreach (XElement eStbSecBeam_Start_Center_End_Section in eStbSecBar_Arrangements.Elements("StbSecBeam_Start_End_Section"))
                                 {
                                     sValue = stbCommonFunc.GetXMLAttribute(eStbSecBeam_Start_Center_End_Section, ATTRNAME_POS);
                                     if (sValue == "START")
@@ -1216,6 +1216,10 @@ namespace JALTATOR
                                                         iPartKind == (int)MEMBER_TYPE.M_FOUNDATIONBEAM)
                                                     {
                                                         lstBool.Add(true);
+                                                    }
+                                                    else
+                                                    {
+                                                        lstBool.Add(false);
                                                     }
                                                 }
                                             }

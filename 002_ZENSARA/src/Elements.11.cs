@@ -25,8 +25,7 @@ namespace ZENSARA
 			{
 				// Slabs from every storey are tested against every space, but coverings, walls and
 				// curtain walls only against the space's own storey. Any exception is written to
-				// the console and null is returned instead of the building, so the caller loses
-				// any boundaries already added.
+				// the console and the building is returned with the boundaries added so far.
 				try
 				{
 					int siL,ssL,sjL;
@@ -843,7 +842,7 @@ namespace ZENSARA
 				catch( Exception ex )
 				{
 					System.Console.WriteLine (ex.Message);
-					return null;
+					return buildingData;
 				}
 			}
 

@@ -344,7 +344,6 @@ namespace ZENSARA
                                 beamDir.X = ifcBeamUseData.SweptSolid.ExtrudedDirection.DirX * ifcBeamUseData.SweptSolid.Depth;
                                 beamDir.Y = ifcBeamUseData.SweptSolid.ExtrudedDirection.DirY * ifcBeamUseData.SweptSolid.Depth;
                                 beamDir.Z = ifcBeamUseData.SweptSolid.ExtrudedDirection.DirZ * ifcBeamUseData.SweptSolid.Depth;
-                                beamDir = getLocal2WorldPoint(beamDir, ifcBeamUseData.SweptSolid.Axis, ifcBeamUseData.SweptSolid.RefDirection, false);
 
                                 Point cp = new Point();
                                 cp.X = ifcBeamUseData.SweptSolid.BasePoint.X;
@@ -493,7 +492,7 @@ namespace ZENSARA
                         if (ifcDataAry[ifcDataAryIndex[matId]] != null)
                         {
                             IfcBaseData temp = (IfcBaseData)ifcDataAry[ifcDataAryIndex[matId]];
-                            if (temp.Type == (int)Define.IfcDefine.IfcMaterialLayerSet)
+                            if (temp.Type == (int)IfcType.IfcMaterialLayerSet)
                             {
                                 MaterialSet matset = new MaterialSet();
                                 IfcMaterialLayerSet matLayerSet = (IfcMaterialLayerSet)ifcDataAry[ifcDataAryIndex[temp.GlobalId]];
@@ -503,7 +502,7 @@ namespace ZENSARA
                                 foreach (int matLayerId in matLayerSet.MaterialLayersIDAry)
                                 {
                                     temp = (IfcBaseData)ifcDataAry[ifcDataAryIndex[matLayerId]];
-                                    if (temp.Type == (int)Define.IfcDefine.IfcMaterialLayer)
+                                    if (temp.Type == (int)IfcType.IfcMaterialLayer)
                                     {
                                         Material mat = new Material();
                                         IfcMaterialLayer ifcMatLayer = (IfcMaterialLayer)ifcDataAry[ifcDataAryIndex[temp.GlobalId]];
@@ -517,7 +516,7 @@ namespace ZENSARA
                                 }
                                 outIfc.Beam.MaterialSetAry.Add(matset);
                             }
-                            else if (temp.Type == (int)Define.IfcDefine.IfcMaterial)
+                            else if (temp.Type == (int)IfcType.IfcMaterial)
                             {
                                 MaterialSet matSet = new MaterialSet();
                                 IfcMaterial ifcMat = (IfcMaterial)ifcDataAry[ifcDataAryIndex[temp.GlobalId]];

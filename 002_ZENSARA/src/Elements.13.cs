@@ -919,15 +919,14 @@ namespace ZENSARA
 
                                 point = new PointDir();
 
-                                // BasePoint, Axis and RefDirection are taken from this fresh
-                                // PointDir before getIfcUseDataPoint runs; the outline transform
-                                // below uses the point that call returns.
+                                point = getIfcUseDataPoint(thisSaveData.BasisSurfaceID, ifcDataAry, ifcDataAryIndex, point);
+
+                                // BasePoint, Axis and RefDirection are taken from the basis
+                                // surface's placement, which the outline transform below uses too.
                                 useData.BasePoint = point;
 
                                 useData.Axis = point.Axis;
                                 useData.RefDirection = point.RefDirection;
-
-                                point = getIfcUseDataPoint(thisSaveData.BasisSurfaceID, ifcDataAry, ifcDataAryIndex, point);
 
                                 polyData = new PolyPoints();
 

@@ -13,7 +13,6 @@ using System.Collections;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
-using KBIM;
 
 namespace ZENSARA
 {

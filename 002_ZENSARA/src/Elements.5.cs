@@ -9,7 +9,6 @@
  * in any order; the caller supplies the building, floor and sequence numbers.
  */
 using System;
-using CADInterface;
 
 namespace ZENSARA
 {

@@ -298,6 +298,9 @@ namespace ZENSARA
           case "IFCPERSON":
             rt_object = new IfcPerson(id, dataAry);
             break;
+          case "IFCSITE":
+            rt_object = new IfcSite(id, dataAry);
+            break;
           case "IFCRELAGGREGATES":
             rt_object = new IfcRelAggregates(id, dataAry);
             break;

@@ -8,7 +8,7 @@ namespace ZENSARA
     /// <summary>
     /// ifcデータ処理基本クラス
     /// </summary>
-    public class Elements
+    public partial class Elements
     {
         /// <summary>
         /// プロパティセット情報の取得
@@ -80,7 +80,7 @@ namespace ZENSARA
                             continue;
                         }
                         IfcBaseData ifcBaseData = (IfcBaseData)ifcDataAry[ifcDataAryIndex[ifcRelDefinesByType.RelatingTypeID]];
-                        sbyte currentType = ifcBaseData.Type;
+                        int currentType = ifcBaseData.Type;
                         switch ((IfcType)currentType)
                         {
 
@@ -179,7 +179,7 @@ namespace ZENSARA
                                 isEqual = true;
                             }
                             // 同じ終了前：梁    タイプ
-                            else if (beam.ObjectType.IndexOf(":" + beamType.Name) == beam.ObjectType.Length - beamType.Name.Length - 1)
+                            else if (beam.ObjectType.EndsWith(":" + beamType.Name, StringComparison.Ordinal))
                             {
                                 isEqual = true;
                             }
@@ -247,7 +247,7 @@ namespace ZENSARA
                                 isEqual = true;
                             }
                             // 同じ終了前：スラブ    タイプ
-                            else if (slab.ObjectType.IndexOf(":" + slabType.Name) == slab.ObjectType.Length - slabType.Name.Length - 1)
+                            else if (slab.ObjectType.EndsWith(":" + slabType.Name, StringComparison.Ordinal))
                             {
                                 isEqual = true;
                             }
@@ -555,11 +555,11 @@ namespace ZENSARA
                                 {
                                     case IfcType.IfcBeam:
                                         IfcBeam ifcBeam = (IfcBeam)ifocDataAry[ifocDataAryIndex[id]];
-                                        ifcBeam.MaterialLayerSetIdAry.Add(ifcIfcRelAssociatesMaterial.RelatingMaterialID);
+                                        ifcBeam.MaterialLayerSetIdAry.Add(ifcMaterialLayerSetUsage.ForLayerSetID);
                                         break;
                                     case IfcType.IfcColumn:
                                         IfcColumn ifcColumn = (IfcColumn)ifocDataAry[ifocDataAryIndex[id]];
-                                        ifcColumn.MaterialLayerSetIdAry.Add(ifcIfcRelAssociatesMaterial.RelatingMaterialID);
+                                        ifcColumn.MaterialLayerSetIdAry.Add(ifcMaterialLayerSetUsage.ForLayerSetID);
                                         break;
                                     case IfcType.IfcSlab:
                                         IfcSlab ifcSlab = (IfcSlab)ifocDataAry[ifocDataAryIndex[id]];

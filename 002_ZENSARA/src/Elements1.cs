@@ -343,7 +343,7 @@ namespace ZENSARA
                                         pAry3[i] = new Point();
                                         pAry3[i].X = sBase;
                                         pAry3[i].Y = pAry2[i].X;
-                                        pAry3[i].Z = pAry2[i].Z;
+                                        pAry3[i].Z = pAry2[i].Y;
                                     }
                                 }
                                 else if (2 == vReturn)
@@ -353,7 +353,7 @@ namespace ZENSARA
                                         pAry3[i] = new Point();
                                         pAry3[i].X = pAry2[i].X;
                                         pAry3[i].Y = sBase;
-                                        pAry3[i].Z = pAry2[i].Z;
+                                        pAry3[i].Z = pAry2[i].Y;
                                     }
                                 }
                                 else if (3 == vReturn)

@@ -305,7 +305,6 @@ namespace ZENSARA
                         basePoint.X = ifcUseData.SweptSolid.ExtrudedDirection.DirX * ifcUseData.SweptSolid.Depth;
                         basePoint.Y = ifcUseData.SweptSolid.ExtrudedDirection.DirY * ifcUseData.SweptSolid.Depth;
                         basePoint.Z = ifcUseData.SweptSolid.ExtrudedDirection.DirZ * ifcUseData.SweptSolid.Depth;
-                        basePoint = getLocal2WorldPoint(basePoint, ifcUseData.SweptSolid.Axis, ifcUseData.SweptSolid.RefDirection, false);
                         Point meatPoints2 = new Point();
                         meatPoints2.X = ifcUseData.SweptSolid.BasePoint.X;
                         meatPoints2.Y = ifcUseData.SweptSolid.BasePoint.Y;

@@ -200,54 +200,54 @@ namespace ZENSARA
         雑下地_明細数量単位,
         cb,
         雑下地_細目名称,
-        cc,
-        cd,
-        ce,
-        cf,
+        建具_工種名称,
+        建具_工事区分,
+        建具_記号,
+        建具_指示書規格,
         建具_明細数量単位,
-        cg,
+        建具_種目名称,
         建具_細目名称,
-        ch,
-        ci,
-        cj,
-        ck,
+        塗装_工種名称,
+        塗装_工事区分,
+        塗装_記号,
+        塗装_指示書規格,
         塗装_明細数量単位,
-        cl,
+        塗装_種目名称,
         塗装_細目名称,
-        cm,
-        cn,
-        co,
-        cp,
+        ガラス_工種名称,
+        ガラス_工事区分,
+        ガラス_記号,
+        ガラス_指示書規格,
         ガラス_明細数量単位,
-        cq,
+        ガラス_種目名称,
         ガラス_細目名称,
-        cr,
-        cs,
-        ct,
-        cu,
+        モルタル_工種名称,
+        モルタル_工事区分,
+        モルタル_記号,
+        モルタル_指示書規格,
         モルタル_明細数量単位,
-        cv,
+        モルタル_種目名称,
         モルタル_細目名称,
-        cw,
-        cz,
-        da,
-        db,
+        コーキング_工種名称,
+        コーキング_工事区分,
+        コーキング_記号,
+        コーキング_指示書規格,
         コーキング_明細数量単位,
-        dc,
+        コーキング_種目名称,
         コーキング_細目名称,
-        dd,
-        de,
-        df,
-        dg,
+        金物_工種名称,
+        金物_工事区分,
+        金物_記号,
+        金物_指示書規格,
         金物_明細数量単位,
-        dh,
+        金物_種目名称,
         金物_細目名称,
-        di,
-        dj,
-        dk,
-        dl,
+        間仕切_建具種別名称,
+        間仕切_名称1,
+        間仕切_規格1,
+        間仕切_規格2,
         間仕切_明細数量単位,
-        dm,
+        間仕切_品目名称,
         間仕切_細目名称,
         /// <summary>
         /// 19 groups of seven give 133.
@@ -673,4 +673,38 @@ namespace ZENSARA
     }
 
 
+}
+namespace ZENSARA
+{
+    /// <summary>階種別（IFC の階から決まるもの）: Const.GENERAL.FLRNAME の番号</summary>
+    public enum FloorType
+    {
+        GL = 0,
+        UnDerGround = 1,
+        OverGround = 2,
+    }
+
+    /// <summary>梁種別（CSV の梁の区分 31～34 に対応）</summary>
+    public enum BeamType
+    {
+        基礎大梁,
+        基礎小梁,
+        大梁,
+        小梁,
+    }
+
+    /// <summary>床種別（CSV の床の区分 41、42 に対応）</summary>
+    public enum SlabType
+    {
+        床,
+        礎版,
+    }
+
+    /// <summary>開口形状</summary>
+    public enum OPENING_TYPE
+    {
+        RECTANGLE = 1,
+        CIRCLESHAPE = 2,
+        POLYGON = 3,
+    }
 }

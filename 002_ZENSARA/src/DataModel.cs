@@ -331,6 +331,8 @@ namespace ZENSARA
         private List<SweptSolid> _spaceConnectionCordinatesAry = new List<SweptSolid>();
         private PropertyString[] _property;
         private PropertyString[] _propertyBui;
+        private PropertyBuzai[] _propertyBuzai;
+        private List<MaterialSet> _materialSetAry = new List<MaterialSet>();
         private string _classification;
         private List<Space> _parentSpaceAry = new List<Space>();
         public double Height { get => _height; set => _height = value; }
@@ -341,6 +343,8 @@ namespace ZENSARA
         public List<SweptSolid> SpaceConnectionCordinatesAry { get => _spaceConnectionCordinatesAry; set => _spaceConnectionCordinatesAry = value; }
         public PropertyString[] Property { get => _property; set => _property = value; }
         public PropertyString[] PropertyBui { get => _propertyBui; set => _propertyBui = value; }
+        public PropertyBuzai[] PropertyBuzai { get => _propertyBuzai; set => _propertyBuzai = value; }
+        public List<MaterialSet> MaterialSetAry { get => _materialSetAry; set => _materialSetAry = value; }
         public string Classification { get => _classification; set => _classification = value; }
         public List<Space> ParentSpaceAry { get => _parentSpaceAry; set => _parentSpaceAry = value; }
     }
@@ -458,6 +462,7 @@ namespace ZENSARA
     public partial class Door : ifcCordinates
     {
         private PropertyString[] _propertyOpening;
+        private PropertyBuzai[] _propertyBuzai;
         private double _width;
         private double _height;
         private double _overallWidth;
@@ -465,6 +470,7 @@ namespace ZENSARA
         private int _openingPosition;
         private string _classification;
         public PropertyString[] PropertyOpening { get => _propertyOpening; set => _propertyOpening = value; }
+        public PropertyBuzai[] PropertyBuzai { get => _propertyBuzai; set => _propertyBuzai = value; }
         public double Width { get => _width; set => _width = value; }
         public double Height { get => _height; set => _height = value; }
         public double OverallWidth { get => _overallWidth; set => _overallWidth = value; }
@@ -478,6 +484,7 @@ namespace ZENSARA
     public partial class Window : ifcCordinates
     {
         private PropertyString[] _propertyOpening;
+        private PropertyBuzai[] _propertyBuzai;
         private double _width;
         private double _height;
         private double _overallWidth;
@@ -485,6 +492,7 @@ namespace ZENSARA
         private int _openingPosition;
         private string _classification;
         public PropertyString[] PropertyOpening { get => _propertyOpening; set => _propertyOpening = value; }
+        public PropertyBuzai[] PropertyBuzai { get => _propertyBuzai; set => _propertyBuzai = value; }
         public double Width { get => _width; set => _width = value; }
         public double Height { get => _height; set => _height = value; }
         public double OverallWidth { get => _overallWidth; set => _overallWidth = value; }

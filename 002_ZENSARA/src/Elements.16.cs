@@ -573,7 +573,7 @@ namespace ZENSARA
             try
             {
                 // 天井との干渉高さ取得
-                double[] zArray = new double[] { spaceData.CordinatesPoly.PointAry[0].Z, spaceData.CeilingHeight, columnData.CordinatesPoly.PointAry[0].Z, columnData.CordinatesPoly.PointAry[0].Z + columnData.SweptSolid.Depth };
+                double[] zArray = new double[] { spaceData.CordinatesPoly.PointAry[0].Z, spaceData.CordinatesPoly.PointAry[0].Z + spaceData.CeilingHeight, columnData.CordinatesPoly.PointAry[0].Z, columnData.CordinatesPoly.PointAry[0].Z + columnData.SweptSolid.Depth };
                 // 大小関係で並び替え
                 for (int i = 0; i <= 2; i++)
                 {

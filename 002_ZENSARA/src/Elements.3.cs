@@ -683,8 +683,9 @@ namespace ZENSARA
 
 
         /// <summary>
-        /// Project row of nine fields: schema, project name, the file name part of _ifcFullPath, a
-        /// blank, the export time, application name and version, person name and project ID.
+        /// Project row of nine fields: schema, project name, the project's long name or else the file
+        /// name part of _ifcFullPath, a blank, the export time, application name and version, person
+        /// name and project ID.
         /// </summary>
         private string getCsvLineProject(ProjectData projectData, ApplicationData applicationData, PersonData personData, string fileSchema)
         {
@@ -693,7 +694,7 @@ namespace ZENSARA
             try
             {
                 string deckFilename = projectData.LongName;
-                if (deckFilename != null || deckFilename != "")
+                if (deckFilename == null || deckFilename == "")
                 {
                     deckFilename = Path.GetFileName(_ifcFullPath);
                 }

@@ -796,9 +796,8 @@ namespace ZENSARA
                         // openingData.
                         PolyPoints copyPoly = (PolyPoints)DeepCopyUtils.DeepCopy(openingData.SweptSolid.CordinatesPoly);
                         // Each point's Z is moved into Y, so the X-Z outline reaches GetAreaSize
-                        // through the X and Y fields. This happens for every opening code,
-                        // including 7.
-                        for (int i = 0; i < copyPoly.PointAry.Length - 1; i++)
+                        // through the X and Y fields; a plan opening (code 7) keeps its X-Y outline.
+                        for (int i = 0; i < copyPoly.PointAry.Length && openingKB != 7; i++)
                         {
                             copyPoly.PointAry[i].Y = copyPoly.PointAry[i].Z; //▼視点から見たポリラインを作成
                         }

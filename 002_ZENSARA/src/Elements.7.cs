@@ -192,7 +192,7 @@ namespace ZENSARA
                         // copy. The door's own points stay as they were for any later use.
                         PolyPoints tmpPoints = (PolyPoints)DeepCopyUtils.DeepCopy(doorData.SweptSolid.CordinatesPoly);
 
-                        for (int i = 0; i < tmpPoints.PointAry.Length - 1; i++)
+                        for (int i = 0; i < tmpPoints.PointAry.Length; i++)
                         {
                             // Z moves into Y so the area is taken from the same X/Z pairs the side
                             // lengths were measured from.
@@ -386,7 +386,7 @@ namespace ZENSARA
                         // The Window object keeps its own coordinates.
                         PolyPoints tmpPoints = (PolyPoints)DeepCopyUtils.DeepCopy(windowData.SweptSolid.CordinatesPoly);
 
-                        for (int i = 0; i < tmpPoints.PointAry.Length - 1; i++)
+                        for (int i = 0; i < tmpPoints.PointAry.Length; i++)
                         {
                             tmpPoints.PointAry[i].Y = tmpPoints.PointAry[i].Z;
                         }

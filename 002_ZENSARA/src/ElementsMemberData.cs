@@ -144,15 +144,49 @@ namespace ZENSARA
             return angle < 0 ? angle + 360.0 : angle;
         }
 
-        /// <summary>材料の厚さ: the layers of the element's material layer sets, summed.</summary>
-        private static double getMaterialThickness(List<int> materialLayerSetIdAry, ArrayList ifcDataAry, int[] ifcDataAryIndex)
+        /// <summary>
+        /// 材料構成を取得する: a material layer set with its layers, or a single material as a set of
+        /// one layer without thickness, as getIfcBeamData reads them.
+        /// </summary>
+        private List<MaterialSet> getMaterialSetAry(List<int> materialLayerSetIdAry, ArrayList ifcDataAry, int[] ifcDataAryIndex)
         {
-            double thickness = 0;
-            foreach (IfcMaterialLayerSet layerSet in materialLayerSetIdAry.Select(id => ifcDataAry[ifcDataAryIndex[id]]).OfType<IfcMaterialLayerSet>())
+            var materialSetAry = new List<MaterialSet>();
+            foreach (IfcBaseData data in materialLayerSetIdAry.Select(id => ifcDataAry[ifcDataAryIndex[id]]).OfType<IfcBaseData>())
             {
-                thickness += layerSet.MaterialLayersIDAry.Select(id => ifcDataAry[ifcDataAryIndex[id]]).OfType<IfcMaterialLayer>().Sum(layer => layer.LayerThickness);
+                MaterialSet materialSet = new MaterialSet();
+                materialSet.ID = "#" + data.GlobalId.ToString();
+                if (data is IfcMaterialLayerSet)
+                {
+                    IfcMaterialLayerSet layerSet = (IfcMaterialLayerSet)data;
+                    materialSet.IfcTypeName = "IfcMaterialLayerSet";
+                    materialSet.Name = layerSet.LayerSetName;
+                    foreach (IfcMaterialLayer layer in layerSet.MaterialLayersIDAry.Select(id => ifcDataAry[ifcDataAryIndex[id]]).OfType<IfcMaterialLayer>())
+                    {
+                        Material material = new Material();
+                        material.ID = "#" + layer.GlobalId.ToString();
+                        material.IfcTypeName = "IfcMaterialLayer";
+                        material.Name = ifcDataAry[ifcDataAryIndex[layer.MaterialID]] is IfcMaterial ? ((IfcMaterial)ifcDataAry[ifcDataAryIndex[layer.MaterialID]]).Name : "";
+                        material.Thickness = layer.LayerThickness;
+                        materialSet.MaterialAry.Add(material);
+                    }
+                }
+                else if (data is IfcMaterial)
+                {
+                    materialSet.IfcTypeName = "IfcMaterial";
+                    materialSet.Name = ((IfcMaterial)data).Name;
+                    Material material = new Material();
+                    material.ID = materialSet.ID;
+                    material.IfcTypeName = "IfcMaterial";
+                    material.Name = materialSet.Name;
+                    materialSet.MaterialAry.Add(material);
+                }
+                else
+                {
+                    continue;
+                }
+                materialSetAry.Add(materialSet);
             }
-            return thickness;
+            return materialSetAry;
         }
 
         /// <summary>
@@ -251,7 +285,7 @@ namespace ZENSARA
         /// 壁の形状: the centre line at the wall's foot (the axis curve, or the long middle line of
         /// the outline, with an arc's middle point when the axis is an arc), its thickness (the
         /// section's short side, else its material layers, else the outline's short side) and height,
-        /// its classification and its properties; the placement goes with it for its openings.
+        /// its classification, properties and materials; the placement goes with it for its openings.
         /// </summary>
         private IfcUseWall getIfcWallUseData(int id, ArrayList ifcDataAry, int[] ifcDataAryIndex, PropertyIni propertyIniFile, string section, Type propertyIndex)
         {
@@ -269,6 +303,8 @@ namespace ZENSARA
                     wall.Classification = GetClassification(wallIfc.GlobalId, ifcDataAry, ifcDataAryIndex);
                     wall.Property = propertyIniFile.GetPropertyAry(section, propertyIndex, wallIfc.PropertyIdAry, ifcDataAry, ifcDataAryIndex);
                     wall.PropertyBui = propertyIniFile.GetPropertyAry("部位情報", typeof(propertyIndexBui), wallIfc.PropertyIdAry, ifcDataAry, ifcDataAryIndex);
+                    wall.PropertyBuzai = propertyIniFile.GetPropertyBuzaiAry(wallIfc.PropertyIdAry, ifcDataAry, ifcDataAryIndex);
+                    wall.MaterialSetAry = getMaterialSetAry(wallIfc.MaterialLayerSetIdAry, ifcDataAry, ifcDataAryIndex);
 
                     PointDir pd = new PointDir();
                     IfcUseData useData = getIfcProductUseData(wallIfc.ObjectPlacementID, wallIfc.RepresentationID, ifcDataAry, ifcDataAryIndex, pd);
@@ -298,7 +334,7 @@ namespace ZENSARA
                     wall.BasePoint = pd;
                     wall.CenterPoint = middle(line.PointAry[0], line.PointAry[line.PointAry.Length - 1]);
 
-                    double materialThick = getMaterialThickness(wallIfc.MaterialLayerSetIdAry, ifcDataAry, ifcDataAryIndex);
+                    double materialThick = wall.MaterialSetAry.Sum(set => set.MaterialAry.Sum(material => material.Thickness));
                     if (useData.SweptSolid.XDim > 0 && useData.SweptSolid.YDim > 0)
                     {
                         wall.Thick = Math.Min(useData.SweptSolid.XDim, useData.SweptSolid.YDim);

@@ -2,7 +2,8 @@
  * Reads the openings of beams, walls and slabs, and the doors and windows that fill wall openings.
  * An opening's placement is relative to its host's, so its solid is placed first by its own
  * placement (into the host's coordinates) and then by the host's (into storey coordinates). A door
- * or window takes the shape of the opening it fills and its own name, sizes and properties.
+ * or window takes the shape of the opening it fills and its own name, sizes, properties and
+ * materials ([部材仕様]).
  */
 using System;
 using System.Collections;
@@ -110,6 +111,7 @@ namespace ZENSARA
                 door.OverallHeight = doorIfc.OverallHeight;
                 door.Classification = GetClassification(doorIfc.GlobalId, ifcDataAry, ifcDataAryIndex);
                 door.PropertyOpening = propertyIniFile.GetPropertyAry("建具・開口", typeof(propertyIndexOpening), doorIfc.PropertyIdAry, ifcDataAry, ifcDataAryIndex);
+                door.PropertyBuzai = propertyIniFile.GetPropertyBuzaiAry(doorIfc.PropertyIdAry, ifcDataAry, ifcDataAryIndex);
                 door.CordinatesPoly = opening.CordinatesPoly;
                 door.CenterPoint = opening.CenterPoint;
                 door.BasePoint = opening.BasePoint;
@@ -143,6 +145,7 @@ namespace ZENSARA
                 window.OverallHeight = windowIfc.OverallHeight;
                 window.Classification = GetClassification(windowIfc.GlobalId, ifcDataAry, ifcDataAryIndex);
                 window.PropertyOpening = propertyIniFile.GetPropertyAry("建具・開口", typeof(propertyIndexOpening), windowIfc.PropertyIdAry, ifcDataAry, ifcDataAryIndex);
+                window.PropertyBuzai = propertyIniFile.GetPropertyBuzaiAry(windowIfc.PropertyIdAry, ifcDataAry, ifcDataAryIndex);
                 window.CordinatesPoly = opening.CordinatesPoly;
                 window.CenterPoint = opening.CenterPoint;
                 window.BasePoint = opening.BasePoint;

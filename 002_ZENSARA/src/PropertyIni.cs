@@ -74,6 +74,24 @@ namespace ZENSARA
             return property;
         }
 
+        /// <summary>
+        /// 部材仕様を取得: for each attribute of propertyIndexBuzai, all of the member's property values
+        /// whose names [部材仕様] lists for it, in the member's order.
+        /// </summary>
+        public PropertyBuzai[] GetPropertyBuzaiAry(List<int> propertyIdAry, ArrayList ifcDataAry, int[] ifcDataAryIndex)
+        {
+            string[] keys = Enum.GetNames(typeof(propertyIndexBuzai));
+            var values = propertyIdAry.Select(id => ifcDataAry[ifcDataAryIndex[id]]).OfType<IfcPropertySingleValue>().ToList();
+            var buzai = new PropertyBuzai[keys.Length - 1];
+            for (int i = 0; i < buzai.Length; i++)
+            {
+                string[] candidates = names("部材仕様", keys[i]);
+                buzai[i] = new PropertyBuzai();
+                buzai[i].Property = values.Where(v => candidates.Contains(v.Name)).Select(v => new PropertyString { Value = v.Value }).ToArray();
+            }
+            return buzai;
+        }
+
         public Beam GetPropertyAryBeam(Beam beam, List<int> propertyIdAry, ArrayList ifcDataAry, int[] ifcDataAryIndex)
         {
             beam.Property = GetPropertyAry("梁", typeof(propertyIndexBeam), propertyIdAry, ifcDataAry, ifcDataAryIndex);

@@ -71,7 +71,7 @@ namespace GARDEMEX
                 if (ele == null)
                     return false;
 
-                _no = elmNo;
+                dp.No = elmNo;
                 double x = 0, y = 0;
                 ele.GetPointData(ref x, ref y);
                 dp.Put.X = x;

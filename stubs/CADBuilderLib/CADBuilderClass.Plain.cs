@@ -289,7 +289,6 @@ namespace CADBuilderLib
         public int ZoomFit() { return default(int); }
         public int AddDistributeString(double dX1, double dY1, double dX2, double dY2, string cStr) { return default(int); }
         public int Select(bool append, double dX1, double dY1, double dX2, double dY2) { return default(int); }
-        public bool GetIntersectPoint(int nElmNo1, int nElmNo2, ref short nCnt, short nSize, ref object vdX, ref object vdY, ref short nVCnt, short nVSize, ref object vdVX, ref object vdVY) { return default(bool); }
         public bool Delete(int count, object vnElmNo) { return default(bool); }
         public bool DefPart(int nElmCount, object vnElmNo, int nBaseCount, object vdBaseX, object vdBaseY, string cPartName) { return default(bool); }
         public bool Undo() { return default(bool); }

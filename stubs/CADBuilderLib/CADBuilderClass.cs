@@ -2,7 +2,8 @@
  * Stand-in for the CADBuilder ActiveX control (a CAD system, not rebuilt here): the control class behind
  * _DCADBuilder that AxCADBuilder uses where no ActiveX is attached. It shows nothing.
  * - Geometry is computed: distances, angles, feet of perpendiculars, point in polygon, areas, crossings
- *   of line segments, and polygon booleans handed to the Clipper2 package (three-point arcs flattened).
+ *   of line segments and of drawn lines with arcs, and polygon booleans handed to the Clipper2 package
+ *   (three-point arcs flattened).
  * - Drawing calls keep an element store that the collections read back: elements with their type,
  *   layer, tag, group, colour and visibility; layers by number and name; the current group, tag and
  *   attributes (layer, colour) with PushAttr/PopAttr; element masks (1 element type, 2 layer); the user
@@ -146,6 +147,40 @@ namespace CADBuilderLib
             dY = ts.Select(t => p[1] + t * ry).ToArray();
             nVCnt = 0;
             return true;
+        }
+
+        // Crossings of two drawn elements: two lines as GetIntersectPoint2, a line with an arc or a
+        // circle where the line's points at the radius lie on both. Other pairs have none.
+        public bool GetIntersectPoint(int nElmNo1, int nElmNo2, ref short nCnt, short nSize, ref object vdX, ref object vdY, ref short nVCnt, short nVSize, ref object vdVX, ref object vdVY)
+        {
+            DrawElement a = DrawElement(nElmNo1), b = DrawElement(nElmNo2);
+            if (a == null || b == null) return false;
+            if (a.Type == TypeLine && b.Type == TypeLine)
+                return GetIntersectPoint2(TypeLine, new[] { a.Xs[0], a.Ys[0], a.Xs[1], a.Ys[1] }, TypeLine, new[] { b.Xs[0], b.Ys[0], b.Xs[1], b.Ys[1] },
+                    ref nCnt, nSize, ref vdX, ref vdY, ref nVCnt, nVSize, ref vdVX, ref vdVY);
+            if (a.Type == TypeLine) { DrawElement t = a; a = b; b = t; }
+            var points = new List<double[]>();
+            double fx = 0, fy = 0, len = b.Type == TypeLine ? Get2PDist(b.Xs[0], b.Ys[0], b.Xs[1], b.Ys[1]) : 0;
+            if ((a.Type == TypeArc || a.Type == TypeCircle) && 0 < len)
+            {
+                GetOnPoint(b.Xs[0], b.Ys[0], b.Xs[1], b.Ys[1], a.Cx, a.Cy, ref fx, ref fy);
+                double d = Get2PDist(a.Cx, a.Cy, fx, fy), h = Math.Sqrt(Math.Max(0, a.R * a.R - d * d));
+                double ux = (b.Xs[1] - b.Xs[0]) / len, uy = (b.Ys[1] - b.Ys[0]) / len;
+                if (d <= a.R + 1e-6)
+                    points.AddRange(new[] { new[] { fx - h * ux, fy - h * uy }, new[] { fx + h * ux, fy + h * uy } }.Take(h < 1e-6 ? 1 : 2));
+            }
+            points = points.Where(p => OnElement(a, p) && OnElement(b, p)).ToList();
+            nCnt = (short)points.Count;
+            vdX = points.Select(p => p[0]).ToArray();
+            vdY = points.Select(p => p[1]).ToArray();
+            nVCnt = 0;
+            return true;
+        }
+
+        private bool OnElement(DrawElement e, double[] p)
+        {
+            double x = 0, y = 0;
+            return GetOnPointElm(e.ElmNo, p[0], p[1], ref x, ref y) == 0 && Get2PDist(p[0], p[1], x, y) < 1e-6;
         }
 
         // nFlag 3 intersection, 2 union, 1 difference (first minus second). The result is a set of

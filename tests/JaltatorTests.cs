@@ -10,7 +10,7 @@ public class JaltatorTests
 {
     // Two stories (listed top first), two columns and two girders of one section: one girder on
     // the 2nd floor and one foundation girder; the section's bars are given at its start and end.
-    private const string Stb = @"<?xml version=""1.0"" encoding=""utf-8""?>
+    internal const string Stb = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <ST_BRIDGE version=""1.4.00"">
   <StbCommon project_name=""SAMPLE"" app_name=""SampleApp"" />
   <StbModel>

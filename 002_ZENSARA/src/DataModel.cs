@@ -107,7 +107,7 @@ namespace ZENSARA
 
     /// <summary>属性値</summary>
     [Serializable]
-    public partial class PropertyString
+    public partial class PropertyString : ifcName
     {
         private string _value;
         public string Value { get => _value; set => _value = value; }

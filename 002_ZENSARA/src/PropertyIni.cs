@@ -57,7 +57,8 @@ namespace ZENSARA
 
         /// <summary>
         /// 属性値を取得: one value per attribute of the propertyIndex enum, from the first of the
-        /// member's property values whose name the section lists for it; "" when none does.
+        /// member's property values whose name the section lists for it; "" when none does. Each is
+        /// named by its attribute and, when found, carries the IFC id of the property it came from.
         /// </summary>
         public PropertyString[] GetPropertyAry(string section, Type propertyIndex, List<int> propertyIdAry, ArrayList ifcDataAry, int[] ifcDataAryIndex)
         {
@@ -69,7 +70,13 @@ namespace ZENSARA
                 string[] candidates = names(section, keys[i]);
                 IfcPropertySingleValue value = values.FirstOrDefault(v => candidates.Contains(v.Name));
                 property[i] = new PropertyString();
+                property[i].Name = keys[i];
                 property[i].Value = value == null ? "" : value.Value;
+                if (value != null)
+                {
+                    property[i].ID = "#" + value.GlobalId;
+                    property[i].IfcTypeName = "IfcPropertySingleValue";
+                }
             }
             return property;
         }

@@ -282,7 +282,7 @@ namespace TELVOVIO
 
                         if (ifcUserAreaDataCB.BuildingCount - 1 <= l)
                         {
-                            addSpartPlaneData(cb, pEl.ElmNo, ifcUserAreaDataCB.BuildingID[l], ifcUserAreaDataCB.BuildingHights[l], 1000);
+                            addSpartPlaneData(cb, pEl.ElmNo, ifcUserAreaDataCB.BuildingID[l], ifcUserAreaDataCB.BuildingHights[l], ifcUserAreaDataCB.BuildingHights[l] + 1000);
                         }
                         else
                         {
@@ -630,7 +630,7 @@ namespace TELVOVIO
                 pY_tmp = (double[])pY.Clone();
                 pCnt = 0;
                 i = (short)(cntTmp - 1);
-                while (0 < i)
+                while (0 <= i)
                 {
                     pX[pCnt] = pX_tmp[i];
                     pY[pCnt] = pY_tmp[i];

@@ -100,6 +100,7 @@ namespace TELVOVIO
                 }
 
                 _tmpItemSouce[iniIdx] = bindIni;
+                ifcOutSoft.SelectedIndex = iniIdx;
 
                 return true;
             }

@@ -12,6 +12,7 @@ using AxCADBuilderLib;
 using Microsoft.Win32;
 using System.Data;
 using CADBuilderLib;
+using Window = System.Windows.Window;
 
 namespace TELVOVIO
 {
@@ -63,6 +64,9 @@ namespace TELVOVIO
             if (!ret)
             {
                 MessageBox.Show("コマンドライン引数が不正です。", "", MessageBoxButton.OK, MessageBoxImage.Error);
+                Environment.ExitCode = 1;
+                Loaded -= Window_Loaded;
+                Loaded += (sender, e) => Close();
                 return;
             }
             Environment.ExitCode = 2;

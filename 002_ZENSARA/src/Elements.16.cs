@@ -885,7 +885,7 @@ namespace ZENSARA
         /// (50,0), (50,1000), (-50,1000), (-50,0). A zero-length segment leaves every corner on the
         /// first point, offset by nothing.
         /// </summary>
-        private PolyPoints GetSingleLineTo2DPoly(double posX1, double posY1, double posX2, double posY2, double width)
+        public static PolyPoints GetSingleLineTo2DPoly(double posX1, double posY1, double posX2, double posY2, double width)
         {
             var polyRet = new PolyPoints();
             // The Arc flags are never set, so they keep the default of a new Point.

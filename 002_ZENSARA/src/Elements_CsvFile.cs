@@ -402,6 +402,7 @@ namespace ZENSARA
 
                     // The beams of the storey above run along the tops of the walls and over the room.
                     Beam[] beamsAbove = t + 1 < storeys.Length ? storeys[t + 1].BeamAry ?? new Beam[0] : new Beam[0];
+                    PolyPoints[] beamPolysAbove = beamsAbove.Select(b => GetWallXY2DPoly(b.CordinatesPoly, b.Thick)).ToArray();
                     double aboveLevel = t + 1 < storeys.Length ? storeys[t + 1].Elevation - storeys[t].Elevation : 0;
                     for (int k = 0; k < boundary.WallAry.Count; k++)
                     {
@@ -411,12 +412,11 @@ namespace ZENSARA
                         var beamAry = new List<Beam>();
                         var beamPolyAry = new List<PolyPoints>();
                         var beamElevationAry = new List<double>();
-                        foreach (Beam beam in beamsAbove)
+                        for (int b = 0; b < beamsAbove.Length; b++)
                         {
-                            PolyPoints beamPoly = GetWallXY2DPoly(beam.CordinatesPoly, beam.Thick);
-                            if (getOverlapPolyFrom2Poly(wallPoly, beamPoly) == null) continue;
-                            beamAry.Add(beam);
-                            beamPolyAry.Add(beamPoly);
+                            if (getOverlapPolyFrom2Poly(wallPoly, beamPolysAbove[b]) == null) continue;
+                            beamAry.Add(beamsAbove[b]);
+                            beamPolyAry.Add(beamPolysAbove[b]);
                             beamElevationAry.Add(aboveLevel);
                         }
                         int cordinatesNo = getCordinatesNo(space.CordinatesPoly, connection.CordinatesPoly, wall.Thick);
@@ -438,11 +438,11 @@ namespace ZENSARA
                         double length = CADCalc.MtGetPolyLineSegLength(overlap).Sum() - getOverlapLineFrom2Poly(space.CordinatesPoly, overlap);
                         addCsvLine(csv, errMsg, "SpaceBuiSpaceBoundaryColumnShape", getCsvLineSpaceBuiSpaceBoundaryColumnShape(BUILDING_CODE, spaceSeqNo, ++buiNo, getCordinateNoOverlapLineFrom2Poly(space.CordinatesPoly, overlap), "", space, length, column), column.ID);
                     }
-                    foreach (Beam beam in beamsAbove)
+                    for (int b = 0; b < beamsAbove.Length; b++)
                     {
-                        PolyPoints overlap = getOverlapPolyFrom2Poly(space.CordinatesPoly, GetWallXY2DPoly(beam.CordinatesPoly, beam.Thick));
+                        PolyPoints overlap = getOverlapPolyFrom2Poly(space.CordinatesPoly, beamPolysAbove[b]);
                         if (overlap == null || CADCalc.GetAreaSize(overlap) <= 0) continue;
-                        addCsvLine(csv, errMsg, "SpaceBuiSpaceBoundaryBeamShape", getCsvLineSpaceBuiSpaceBoundaryBeamShape(BUILDING_CODE, spaceSeqNo, ++buiNo, getCordinateNoOverlapLineFrom2Poly(space.CordinatesPoly, overlap), "", space, overlap, beam, beam.Height), beam.ID);
+                        addCsvLine(csv, errMsg, "SpaceBuiSpaceBoundaryBeamShape", getCsvLineSpaceBuiSpaceBoundaryBeamShape(BUILDING_CODE, spaceSeqNo, ++buiNo, getCordinateNoOverlapLineFrom2Poly(space.CordinatesPoly, overlap), "", space, overlap, beamsAbove[b], beamsAbove[b].Height), beamsAbove[b].ID);
                     }
                     if (!hasCeiling)
                     {

@@ -176,7 +176,7 @@ namespace TELVOVIO
             data.Hight2 = new PropertyString { Value = low.ToString(), IfcTypeName = solidType, ID = solidID };
             data.SpProperty = property == null ? new List<PropertyString>() : property.ToList();
 
-            DrawSpart(cb, part.ID, data, axis ? AxisOutline(p0[0], p0[1], thick) : part.CordinatesPoly.PointAry);
+            DrawSpart(cb, part.ID, data, axis ? Elements.GetSingleLineTo2DPoly(p0[0].X, p0[0].Y, p0[1].X, p0[1].Y, thick).PointAry : part.CordinatesPoly.PointAry);
             if (type == Const.SP.TYPE.SPACE)
             {
                 cb.SetCurrentGroup(part.ID);
@@ -203,19 +203,6 @@ namespace TELVOVIO
             DrawElement ele = (DrawElement)cb.DrawElement(elmNo);
             ele.SetTag(data.Type);
             new IfcUserArea().SetSpartInf(ele, data);
-        }
-
-        /// <summary>軸の外形: the rectangle a member of that thickness makes along the axis.</summary>
-        internal static Point[] AxisOutline(Point start, Point end, double thick)
-        {
-            double length = Math.Sqrt((end.X - start.X) * (end.X - start.X) + (end.Y - start.Y) * (end.Y - start.Y));
-            double ox = length == 0 ? 0 : -(end.Y - start.Y) / length * thick / 2;
-            double oy = length == 0 ? 0 : (end.X - start.X) / length * thick / 2;
-            return new[]
-            {
-                new Point { X = start.X + ox, Y = start.Y + oy }, new Point { X = end.X + ox, Y = end.Y + oy },
-                new Point { X = end.X - ox, Y = end.Y - oy }, new Point { X = start.X - ox, Y = start.Y - oy },
-            };
         }
     }
 }

@@ -54,24 +54,19 @@ namespace TELVOVIO
                     double dx = section == null ? 0 : num(section._data[3]), dy = section == null ? 0 : num(section._data[4]);
                     double low = num(column._Object[32]) - selectStory(cb, column._Floor).storyFL;
                     IfcSpData data = spData(Const.SP.TYPE.COLUMN, column._Object[45], column._Name, x, y, x, y, dx, low + num(column._Object[29]), low);
-                    IfcFileIO.DrawSpart(cb, column._Group, data, new[]
-                    {
-                        new Point { X = x - dx / 2, Y = y - dy / 2 }, new Point { X = x + dx / 2, Y = y - dy / 2 },
-                        new Point { X = x + dx / 2, Y = y + dy / 2 }, new Point { X = x - dx / 2, Y = y + dy / 2 },
-                    });
+                    IfcFileIO.DrawSpart(cb, column._Group, data, Elements.GetSingleLineTo2DPoly(x - dx / 2, y, x + dx / 2, y, dy).PointAry);
                 }
                 foreach (stbLoadData.stbBeamObject beam in stbLoadData._stbBeamObject)
                 {
                     stbLoadData.stbBeamData section = stbLoadData._stbBeamData.FirstOrDefault(d => d._beamID.ToString() == beam._Object[7]);
-                    Point start = new Point { X = num(beam._Object[8]), Y = num(beam._Object[9]) };
-                    Point end = new Point { X = num(beam._Object[11]), Y = num(beam._Object[12]) };
+                    double x1 = num(beam._Object[8]), y1 = num(beam._Object[9]), x2 = num(beam._Object[11]), y2 = num(beam._Object[12]);
                     // The width and depth at the centre, else at the start (a tapered or steel section).
                     double width = section == null ? 0 : new[] { section._data[5], section._data[3] }.Select(num).FirstOrDefault(v => v != 0);
                     double depth = section == null ? 0 : new[] { section._data[6], section._data[4] }.Select(num).FirstOrDefault(v => v != 0);
                     double top = num(beam._Object[10]);
                     selectStory(cb, beam._Floor);
-                    IfcSpData data = spData(Const.SP.TYPE.BEAM, beam._Object[56], beam._Name, start.X, start.Y, end.X, end.Y, width, top, top - depth);
-                    IfcFileIO.DrawSpart(cb, beam._Group, data, IfcFileIO.AxisOutline(start, end, width));
+                    IfcSpData data = spData(Const.SP.TYPE.BEAM, beam._Object[56], beam._Name, x1, y1, x2, y2, width, top, top - depth);
+                    IfcFileIO.DrawSpart(cb, beam._Group, data, Elements.GetSingleLineTo2DPoly(x1, y1, x2, y2, width).PointAry);
                 }
                 dataCB.IfcVer = _sections.Version;
                 return new IfcUserArea().SetUserAreaCB(cb, dataCB);

@@ -45,7 +45,8 @@ public class TelvovioTests
         Assert.Equal("記号 C1 IfcPropertySingleValue", mark.Name + " " + mark.Value + " " + mark.IfcTypeName);
     }
 
-    // 読込表示 of the ST-Bridge file of the JALTATOR tests, read back the same way.
+    // 読込表示 of the ST-Bridge file of the JALTATOR tests, read back the same way: its axes on
+    // layer 0, the post on its story.
     [Fact]
     public void StbModelIsDrawnAndReadBack()
     {
@@ -60,10 +61,13 @@ public class TelvovioTests
         Assert.True(new IfcUserArea().GetUserAreaCB(cb, dataCB));
         Assert.Equal("1FL|0|2|1 2FL|3500|2|2", Storeys(dataCB));
         Assert.Equal("1.4.00", dataCB.IfcVer);
-        Assert.Equal(2, cb.TagsElements(3).Count);
+        Assert.Equal(3, cb.TagsElements(9).Count);
+        Assert.Equal(3, cb.TagsElements(3).Count);
 
         var sp = new IfcSpData();
         Assert.True(new IfcUserArea().GetSpartInf(cb, "#201", sp));
         Assert.Equal("4|201|G1|0|0|6000|0|400|0|-700", Part(sp));
+        Assert.True(new IfcUserArea().GetSpartInf(cb, "#103", sp));
+        Assert.Equal("3|103|P1|3000|0|3000|0|300|3500|0", Part(sp));
     }
 }

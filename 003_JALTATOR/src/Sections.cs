@@ -20,6 +20,9 @@ namespace JALTATOR
 
         private const string BUILDING_CODE = "1";
 
+        // How far an axis line reaches past the outermost nodes on it.
+        private const double AXIS_OVERHANG = 1000;
+
         /// <summary>ST_BRIDGE@version</summary>
         public string Version { get; private set; }
 
@@ -58,6 +61,7 @@ namespace JALTATOR
                 IEnumerable<XElement> model = root.Elements("StbModel");
                 readStories(model.Elements("StbStories").Elements("StbStory"));
                 readNodes(model.Elements("StbStories").Elements("StbStory"), model.Elements("StbNodes").Elements("StbNode"));
+                readAxes(model.Elements("StbAxes"));
                 foreach (XElement steel in model.Elements("StbSections").Elements("StbSecSteel").Elements())
                 {
                     var data = new stbLoadData.stbSteelData();
@@ -127,6 +131,35 @@ namespace JALTATOR
             }
         }
 
+        // Axes of each kind in the order of their distance; a line reaches AXIS_OVERHANG past the
+        // nodes the axis lists (every node when it lists none).
+        private static void readAxes(IEnumerable<XElement> axes)
+        {
+            for (int xyKubun = 1; xyKubun <= 2; xyKubun++)
+            {
+                List<XElement> kind = axes.Elements(xyKubun == 1 ? "StbX_Axis" : "StbY_Axis").OrderBy(a => toDouble(stbCommonFunc.GetXMLAttribute(a, "distance"))).ToList();
+                for (int i = 0; i < kind.Count; i++)
+                {
+                    double distance = toDouble(stbCommonFunc.GetXMLAttribute(kind[i], "distance"));
+                    var nodeIds = new HashSet<string>(kind[i].Elements("StbNodeid_List").Elements("StbNodeid").Select(n => stbCommonFunc.GetXMLAttribute(n, "id")));
+                    List<stbLoadData.stbNodesData> nodes = stbLoadData._stbNodesData.Where(n => nodeIds.Contains(n._nodeID.ToString())).ToList();
+                    List<double> along = (nodes.Count > 0 ? nodes : stbLoadData._stbNodesData).Select(n => xyKubun == 1 ? n._nodeY : n._nodeX).DefaultIfEmpty(0).ToList();
+                    var data = new stbLoadData.stbAxisData();
+                    data._xyKubun = xyKubun;
+                    data._axisNo = i + 1;
+                    data._id = stbCommonFunc.GetXMLAttribute(kind[i], "id");
+                    data._name = stbCommonFunc.GetXMLAttribute(kind[i], "name");
+                    data._nextDist = i + 1 < kind.Count ? toDouble(stbCommonFunc.GetXMLAttribute(kind[i + 1], "distance")) - distance : 0;
+                    double from = along.Min() - AXIS_OVERHANG, to = along.Max() + AXIS_OVERHANG;
+                    data._startX = xyKubun == 1 ? distance : from;
+                    data._startY = xyKubun == 1 ? from : distance;
+                    data._endX = xyKubun == 1 ? distance : to;
+                    data._endY = xyKubun == 1 ? to : distance;
+                    stbLoadData._stbAxisData.Add(data);
+                }
+            }
+        }
+
         private static double toDouble(string value)
         {
             double number;
@@ -147,9 +180,9 @@ namespace JALTATOR
         }
 
         /// <summary>
-        /// CSV ファイルを出力する: the building and story rows, the option row, then the column and
-        /// beam sections and members, each in the layout of the IFC row of the same kind (PLAN:
-        /// the row kind, a TAB, the fields; Shift_JIS, CRLF). Problems go to errMsg.
+        /// CSV ファイルを出力する: the building, story and grid axis rows, the option row, then the
+        /// column and beam sections and members, each in the layout of the IFC row of the same kind
+        /// (PLAN: the row kind, a TAB, the fields; Shift_JIS, CRLF). Problems go to errMsg.
         /// </summary>
         public bool OutputStbDataCsvFile(string csvName, stbLoadData.OutputStbDataSetting setting, List<string> errMsg, string sysName)
         {
@@ -161,6 +194,11 @@ namespace JALTATOR
                 {
                     lines.Add(csvLine("BuildingStorey", BUILDING_CODE, story.storyDispCode.ToString(), story.storyName, round(story.storyHeight),
                         story.storyKind.ToString(), "", "", round(story.storyFL), story.storyID.ToString()));
+                }
+                foreach (stbLoadData.stbAxisData axis in stbLoadData._stbAxisData)
+                {
+                    lines.Add(csvLine("GridAxis", BUILDING_CODE, axis._xyKubun.ToString(), axis._axisNo.ToString(), axis._name, round(axis._nextDist),
+                        round(axis._startX), round(axis._startY), round(axis._endX), round(axis._endY), "", "", "", "", "", axis._id));
                 }
                 lines.Add(csvLine("OutputOption", "0", "0", "0", setting.BeamUnderFloorMode.ToString(), setting.FootingBeamUnderFloorMode.ToString(),
                     setting.SlabUnderFloorMode.ToString(), setting.FootingSlabUnderFloorMode.ToString(), setting.FootingUnderFloorMode.ToString()));

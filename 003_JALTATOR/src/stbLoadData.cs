@@ -3,13 +3,14 @@ using System.Collections.Generic;
 namespace JALTATOR
 {
     /// <summary>
-    /// ST-Bridge の読込データ: the stories, nodes and steel shapes that Sections reads, and the
+    /// ST-Bridge の読込データ: the stories, nodes, axes and steel shapes that Sections reads, and the
     /// sections and members the readers (stbColumn, stbBeam) add; one model at a time.
     /// </summary>
     public class stbLoadData
     {
         public static List<stbStoryData> _stbStoryData = new List<stbStoryData>();
         public static List<stbNodesData> _stbNodesData = new List<stbNodesData>();
+        public static List<stbAxisData> _stbAxisData = new List<stbAxisData>();
         public static List<stbSteelData> _stbSteelData = new List<stbSteelData>();
         public static List<stbColumnData> _stbColumnData = new List<stbColumnData>();
         public static List<stbColumnObject> _stbColumnObject = new List<stbColumnObject>();
@@ -21,6 +22,7 @@ namespace JALTATOR
         {
             _stbStoryData.Clear();
             _stbNodesData.Clear();
+            _stbAxisData.Clear();
             _stbSteelData.Clear();
             _stbColumnData.Clear();
             _stbColumnObject.Clear();
@@ -54,6 +56,23 @@ namespace JALTATOR
             public double _nodeY;
             public double _nodeZ;
             public int _nodeFloor;
+        }
+
+        /// <summary>
+        /// 通り芯: kind 1 an X axis (the line along Y at x = its distance), 2 a Y axis; numbered in
+        /// each kind by distance, with the distance to the next axis of the kind (0 for the last).
+        /// </summary>
+        public class stbAxisData
+        {
+            public int _xyKubun;
+            public int _axisNo;
+            public string _id = "";
+            public string _name = "";
+            public double _nextDist;
+            public double _startX;
+            public double _startY;
+            public double _endX;
+            public double _endY;
         }
 
         /// <summary>鋼材形状: [1] name, [4] height A, [5] width B.</summary>

@@ -1,14 +1,17 @@
 /*
  * ST-Bridgeファイル読込表示: loads an ST-Bridge file through JALTATOR's Sections and draws its
- * stories, columns and beams into the main window's CAD control as IfcFileIO draws a model: each
- * member as one group (its ST-Bridge group, # and its id) on layer 2 + story ID, a column as its
- * section's rectangle around its position, a beam as the rectangle its width makes along its axis,
- * with the user areas that IfcUserArea describes (software 0, the file's version).
+ * axes, stories, columns and beams into the main window's CAD control as IfcFileIO draws a model:
+ * the axes on layer 0 as IfcFileIO draws the grid; each member as one group (its ST-Bridge group,
+ * # and its id) on layer 2 + the story ID of its floor code, a column as its section's rectangle
+ * around its position, a beam as the rectangle its width makes along its axis (a member whose
+ * floor code names no story is left out), with the user areas that IfcUserArea describes
+ * (software 0, the file's version).
  */
 using System;
 using System.Globalization;
 using System.Linq;
 using AxCADBuilderLib;
+using CADBuilderLib;
 using JALTATOR;
 using ZENSARA;
 
@@ -47,12 +50,25 @@ namespace TELVOVIO
                 foreach (stbLoadData.stbStoryData story in _sections.StoryDataAry)
                     cb.SetLayerNoInfo((short)((short)Const.CB.LAY.SPART + story.storyID), story.storyName, true, true, true);
 
+                //通芯
+                cb.SetLayerNoInfo((short)Const.CB.LAY.BASELINE, "通芯", true, true, true);
+                cb.SetCurrentGroup("");
+                foreach (stbLoadData.stbAxisData axis in stbLoadData._stbAxisData)
+                {
+                    cb.LineColor = (short)Const.SP.COLOR.BASELINE;
+                    ((DrawElement)cb.DrawElement(cb.AddLine(axis._startX, axis._startY, axis._endX, axis._endY))).SetTag((int)Const.SP.TYPE.BSLINE);
+                    cb.LineColor = 0;
+                    cb.AddString(1, new[] { axis._startX }, new[] { axis._startY }, axis._name);
+                }
+
                 foreach (stbLoadData.stbColumnObject column in stbLoadData._stbColumnObject)
                 {
                     stbLoadData.stbColumnData section = stbLoadData._stbColumnData.FirstOrDefault(d => d._columnID.ToString() == column._Object[8]);
                     double x = num(column._Object[30]), y = num(column._Object[31]);
                     double dx = section == null ? 0 : num(section._data[3]), dy = section == null ? 0 : num(section._data[4]);
-                    double low = num(column._Object[32]) - selectStory(cb, column._Floor).storyFL;
+                    stbLoadData.stbStoryData story = selectStory(cb, column._Object[2]);
+                    if (story == null) continue;
+                    double low = num(column._Object[32]) - story.storyFL;
                     IfcSpData data = spData(Const.SP.TYPE.COLUMN, column._Object[45], column._Name, x, y, x, y, dx, low + num(column._Object[29]), low);
                     IfcFileIO.DrawSpart(cb, column._Group, data, Elements.GetSingleLineTo2DPoly(x - dx / 2, y, x + dx / 2, y, dy).PointAry);
                 }
@@ -64,7 +80,7 @@ namespace TELVOVIO
                     double width = section == null ? 0 : new[] { section._data[5], section._data[3] }.Select(num).FirstOrDefault(v => v != 0);
                     double depth = section == null ? 0 : new[] { section._data[6], section._data[4] }.Select(num).FirstOrDefault(v => v != 0);
                     double top = num(beam._Object[10]);
-                    selectStory(cb, beam._Floor);
+                    if (selectStory(cb, beam._Object[2]) == null) continue;
                     IfcSpData data = spData(Const.SP.TYPE.BEAM, beam._Object[56], beam._Name, x1, y1, x2, y2, width, top, top - depth);
                     IfcFileIO.DrawSpart(cb, beam._Group, data, Elements.GetSingleLineTo2DPoly(x1, y1, x2, y2, width).PointAry);
                 }
@@ -78,10 +94,12 @@ namespace TELVOVIO
             }
         }
 
-        // The story of a member's floor (its display code) and its layer as the current one.
+        // The story of a member's floor (its display code) and its layer as the current one; null
+        // when no story has the code.
         private stbLoadData.stbStoryData selectStory(AxCADBuilder cb, string floor)
         {
-            stbLoadData.stbStoryData story = _sections.StoryDataAry.First(s => s.storyDispCode.ToString() == floor);
+            stbLoadData.stbStoryData story = _sections.StoryDataAry.FirstOrDefault(s => s.storyDispCode.ToString() == floor);
+            if (story == null) return null;
             cb.SetLayerNoInfo((short)((short)Const.CB.LAY.SPART + story.storyID), "", true, true, true);
             return story;
         }

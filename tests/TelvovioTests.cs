@@ -19,7 +19,7 @@ public class TelvovioTests
     }
 
     // 読込表示 of data/two_storeys.ifc: the storeys, software and version come back from the
-    // control's user area, a column's data from its group's.
+    // control's user area, a column's and a line footing's data from their groups'.
     [Fact]
     public void IfcModelIsDrawnAndReadBack()
     {
@@ -31,18 +31,22 @@ public class TelvovioTests
 
         var dataCB = new IfcUserAreaDataCB();
         Assert.True(new IfcUserArea().GetUserAreaCB(cb, dataCB));
-        Assert.Equal("1F|0|2|0 2F|3000|5|1", Storeys(dataCB));
+        Assert.Equal("1F|0|4|0 2F|3000|5|1", Storeys(dataCB));
         Assert.Equal(4, dataCB.IfcSoft);
         Assert.Equal("IFC2X3", dataCB.IfcVer);
         Assert.Equal(4, cb.TagsElements(3).Count);
-        Assert.Equal(2, cb.TagsElements(4).Count);
+        Assert.Equal(3, cb.TagsElements(4).Count);
 
         var sp = new IfcSpData();
         Assert.True(new IfcUserArea().GetSpartInf(cb, "#55", sp));
         Assert.Equal("3|#55|C1|6000|0|6000|0|600|3000|0", Part(sp));
-        Assert.Equal("IfcColumn", sp.ID.IfcTypeName);
+        Assert.Equal("IfcColumn IfcRectangleProfileDef #40", sp.ID.IfcTypeName + " " + sp.IfcXY.IfcTypeName + " " + sp.IfcXY.ID);
         PropertyString mark = sp.SpProperty.Single(p => p.ID != null && p.ID != "");
         Assert.Equal("記号 C1 IfcPropertySingleValue", mark.Name + " " + mark.Value + " " + mark.IfcTypeName);
+
+        // The line footing along Y1 is drawn as wide as it is, not as long.
+        Assert.True(new IfcUserArea().GetSpartInf(cb, "#228", sp));
+        Assert.Equal("2|#228|布基礎1|0|0|6000|0|600|0|-500", Part(sp));
     }
 
     // 読込表示 of the ST-Bridge file of the JALTATOR tests, read back the same way: its axes on

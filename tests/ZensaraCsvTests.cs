@@ -9,11 +9,12 @@ using ZENSARA;
 public class ZensaraCsvTests
 {
     // The rows of data/two_storeys.ifc as データ作成 writes them, with the first storey's floor type
-    // changed as the main window does from its storey list.
+    // changed as the main window does from its storey list, and the slabs moved a storey down.
     [Theory]
-    // Mode 1 finishes the room's whole outline (22 m by 3 m of wall), mode 2 each wall around it (W1 6 m).
+    // Mode 1 finishes the room's whole outline (22 m by 3 m of wall), mode 2 each wall around it (W1
+    // 6 m by 3 m, less the 6 m by 0.6 m of the beam G3 above it).
     [InlineData(1, "SpaceBuiPropertyFlooring", "SpaceBuiPropertyCladding", "66")]
-    [InlineData(2, "SpaceBuiSpaceBoundaryFlooring", "SpaceBuiSpaceBoundaryCladding", "18")]
+    [InlineData(2, "SpaceBuiSpaceBoundaryFlooring", "SpaceBuiSpaceBoundaryCladding", "14.4")]
     public void WritesTheModelWithTheFinishesTheModeSelects(int fnDataMode, string flooringKind, string claddingKind, string claddingArea)
     {
         Elements elements = ZensaraTests.Read("data/two_storeys.ifc");
@@ -21,7 +22,7 @@ public class ZensaraCsvTests
         string csv = Path.Combine(Path.GetTempPath(), "zensara_" + Guid.NewGuid().ToString("N") + ".csv");
         var errMsg = new List<string>();
 
-        Assert.True(elements.OutputIfcDataCsvFile(csv, new OutputIfcDataSetting { FnDataMode = fnDataMode, OpeningReadMode = 1, RelationMode = 1 }, errMsg));
+        Assert.True(elements.OutputIfcDataCsvFile(csv, new OutputIfcDataSetting { FnDataMode = fnDataMode, OpeningReadMode = 1, RelationMode = 1, SlabUnderFloorMode = 1 }, errMsg));
 
         Assert.Empty(errMsg);
         string[][] rows = File.ReadAllLines(csv, Encoding.GetEncoding(932)).Select(l => l.Split('\t')).ToArray();
@@ -35,6 +36,8 @@ public class ZensaraCsvTests
         Assert.Equal("2|0|0|-300|6000|0|-300", g1[3] + "|" + string.Join("|", g1.Skip(9).Take(6)));
         Assert.Equal("30", rows.Single(r => r[0] == flooringKind)[11]);
         Assert.Equal(claddingArea, rows.First(r => r[0] == claddingKind)[11]);
+        // RS1 (2F, 200 under its level) is written on 1F at its own height.
+        Assert.Equal("1|2800", rows.Single(r => r[0] == "Slab" && r[8] == "#231")[5] + "|" + rows.First(r => r[0] == "SlabCordinates" && r.Last() == "#231")[7]);
     }
 
     // A CSV path that is a folder cannot be written: the reason goes to errMsg.

@@ -28,7 +28,8 @@ public class ZensaraTests
     }
 
     // data/two_storeys.ifc: 1F with four columns, two walls (W1 with a door and a window), a
-    // slab with an opening and a space; 2F with two beams; a grid of two by two axes.
+    // slab with an opening, a space and a line footing; 2F with three beams (G3 above W1) and a
+    // slab; a grid of two by two axes.
     [Fact]
     public void ReadsStoreysGridAndMembers()
     {
@@ -68,7 +69,7 @@ public class ZensaraTests
 
         Assert.Equal(2, elements.GetBuildingStoreyCount());
         Assert.Equal(4, elements.GetColumnCount(0));
-        Assert.Equal(2, elements.GetBeamCount(1));
+        Assert.Equal(3, elements.GetBeamCount(1));
     }
 
     // The space's boundaries come from the plan geometry (the CAD control): the walls along two of

@@ -72,6 +72,8 @@ namespace ZENSARA
         private PolyPoints getSolidOutline(SweptSolid solid, PointDir pd)
         {
             PolyPoints local = new PolyPoints();
+            local.ID = solid.CordinatesPoly.ID;
+            local.IfcTypeName = solid.CordinatesPoly.IfcTypeName;
             local.PointAry = new Point[solid.CordinatesPoly.PointAry.Length];
             double low = getSolidLow(solid);
             for (int i = 0; i < local.PointAry.Length; i++)

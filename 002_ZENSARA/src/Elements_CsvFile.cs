@@ -139,6 +139,17 @@ namespace ZENSARA
             return poly.PointAry.Length >= 3 && poly.PointAry[1].Arc == 1;
         }
 
+        /// <summary>A copy of the member with its outline, centre and underside dz higher (the member itself when dz is 0).</summary>
+        private static T raised<T>(T member, double dz) where T : ifcCordinates
+        {
+            if (dz == 0) return member;
+            T copy = (T)DeepCopyUtils.DeepCopy(member);
+            foreach (Point p in copy.CordinatesPoly.PointAry.Distinct()) p.Z += dz;
+            if (copy.CenterPoint != null) copy.CenterPoint.Z += dz;
+            if (copy is Footing footing) footing.DimUnderLevel += dz;
+            return copy;
+        }
+
         /// <summary>
         /// 通り芯: the axes running along Y are the X grid (1), the others the Y grid (2), each
         /// numbered in the order of its position with the distance to the next axis.
@@ -173,7 +184,7 @@ namespace ZENSARA
         /// 部材: per storey the footings, columns, beams, slabs, foundation floors, walls, stairs and
         /// parapets with their edges and openings, then one property row for each mark of each kind.
         /// Footings, footing and other beams, base and other slabs move to the storey below under
-        /// their 床伏図 mode, a beam keeping its height.
+        /// their 床伏図 mode, keeping their height: their levels rise by the storey's height.
         /// </summary>
         private void writeMemberLines(List<string> csv, List<string> errMsg, BuildingStorey[] storeys, OutputIfcDataSetting setting, List<KeyValuePair<int, object>> openings)
         {
@@ -197,10 +208,12 @@ namespace ZENSARA
             {
                 BuildingStorey storey = storeys[i];
                 Func<int, int> target = mode => mode == 1 && i > 0 ? i - 1 : i;
-                footings[target(setting.FootingUnderFloorMode)].AddRange(storey.FootingAry ?? new Footing[0]);
-                footingLines[target(setting.FootingUnderFloorMode)].AddRange(storey.FootingLineAry ?? new Footing[0]);
-                footingPiles[target(setting.FootingUnderFloorMode)].AddRange(storey.FootingPileAry ?? new Footing[0]);
-                footingFloors[target(setting.FootingSlabUnderFloorMode)].AddRange(storey.FootingFloorAry ?? new Footing[0]);
+                Func<int, double> rise = t => storey.Elevation - storeys[t].Elevation;
+                int ft = target(setting.FootingUnderFloorMode), fs = target(setting.FootingSlabUnderFloorMode);
+                footings[ft].AddRange((storey.FootingAry ?? new Footing[0]).Select(f => raised(f, rise(ft))));
+                footingLines[ft].AddRange((storey.FootingLineAry ?? new Footing[0]).Select(f => raised(f, rise(ft))));
+                footingPiles[ft].AddRange((storey.FootingPileAry ?? new Footing[0]).Select(f => raised(f, rise(ft))));
+                footingFloors[fs].AddRange((storey.FootingFloorAry ?? new Footing[0]).Select(f => raised(f, rise(fs))));
                 foreach (Beam beam in storey.BeamAry ?? new Beam[0])
                 {
                     bool footingBeam = beam.getBeamType() == BeamType.基礎大梁 || beam.getBeamType() == BeamType.基礎小梁;
@@ -209,7 +222,8 @@ namespace ZENSARA
                 }
                 foreach (Slab slab in storey.SlabAry ?? new Slab[0])
                 {
-                    slabs[target(slab.getSlabType() == SlabType.礎版 ? setting.FootingSlabUnderFloorMode : setting.SlabUnderFloorMode)].Add(slab);
+                    int t = target(slab.getSlabType() == SlabType.礎版 ? setting.FootingSlabUnderFloorMode : setting.SlabUnderFloorMode);
+                    slabs[t].Add(raised(slab, rise(t)));
                 }
             }
 
@@ -415,9 +429,10 @@ namespace ZENSARA
                         for (int b = 0; b < beamsAbove.Length; b++)
                         {
                             if (getOverlapPolyFrom2Poly(wallPoly, beamPolysAbove[b]) == null) continue;
-                            beamAry.Add(beamsAbove[b]);
+                            // The beam at the room's level, so that the builder needs no shift of its own.
+                            beamAry.Add(raised(beamsAbove[b], aboveLevel));
                             beamPolyAry.Add(beamPolysAbove[b]);
-                            beamElevationAry.Add(aboveLevel);
+                            beamElevationAry.Add(0);
                         }
                         int cordinatesNo = getCordinatesNo(space.CordinatesPoly, connection.CordinatesPoly, wall.Thick);
                         claddingBuiNo[space][wall] = ++buiNo;

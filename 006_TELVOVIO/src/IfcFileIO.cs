@@ -4,9 +4,12 @@
  * - layer 0: each grid axis as a line (or an arc through three points), tag BSLINE and colour
  *   BASELINE, with its name as text (colour 0, so not design information);
  * - layer 2 + storey ID (a storey's index in the model): each part of the storey, from the model's
- *   Get... methods, as one group named by its ID: its outline as a closed polyline (a member along an axis as the
- *   rectangle its thickness makes), tagged with its Const.SP.TYPE and coloured Const.SP.COLOR, and a
- *   room also its name as text (the design information the main window shows or hides);
+ *   Get... methods, as one group named by its ID (a further piece of the same ID, as of a column
+ *   that spans storeys, by its ID, "-" and the storey ID): its outline as a closed polyline (a
+ *   member along an axis as the rectangle its thickness makes, a door, window or wall opening as
+ *   its extent along its wall's centre line across the wall's thickness, a circle profile as its
+ *   circle), tagged with its Const.SP.TYPE and coloured Const.SP.COLOR, and a room also its name as
+ *   text (the design information the main window shows or hides);
  * - the user areas that IfcUserArea describes.
  */
 using System;
@@ -87,7 +90,7 @@ namespace TELVOVIO
                     foreach (Const.SP.TYPE type in Enum.GetValues(typeof(Const.SP.TYPE)))
                     {
                         foreach (ifcCordinates part in parts(s, type).Where(p => p != null && p.CordinatesPoly != null))
-                            drawPart(cb, type, part);
+                            drawPart(cb, s, type, part);
                     }
                 }
                 ApplicationData application = _elements.GetApplicationData();
@@ -137,7 +140,7 @@ namespace TELVOVIO
         /// 部位描画: the part's data from its kind (thickness, height, properties); a beam hangs
         /// from its axis, every other part stands on its outline's lowest point.
         /// </summary>
-        private void drawPart(AxCADBuilder cb, Const.SP.TYPE type, ifcCordinates part)
+        private void drawPart(AxCADBuilder cb, short s, Const.SP.TYPE type, ifcCordinates part)
         {
             double depth = part.SweptSolid == null ? 0 : part.SweptSolid.Depth;
             double thick = 0, height = depth;
@@ -148,16 +151,26 @@ namespace TELVOVIO
                 case Beam b: thick = b.Thick; height = b.Height; property = b.Property; break;
                 case Wall w: thick = w.Thick; height = w.Height; property = w.Property; break;
                 case Parapet p: thick = p.Thick; height = p.Height; property = p.Property; break;
-                case Footing f: thick = f.DimX; property = f.Property; break;
+                case Footing f: thick = type == Const.SP.TYPE.FOOTINGLINE ? Math.Min(f.DimX, f.DimY) : f.DimX; property = f.Property; break;
                 case Slab sl: thick = depth; property = sl.Property; break;
                 case Space sp: height = sp.CeilingHeight; property = sp.Property; break;
                 case Stair st: property = st.Property; break;
                 case Door d: thick = d.Width; height = d.Height; property = d.PropertyOpening; break;
                 case Window w: thick = w.Width; height = w.Height; property = w.PropertyOpening; break;
-                case Opening o: thick = o.Width; height = o.Height; break;
+                case Opening o: thick = o.Width; height = type == Const.SP.TYPE.SLABOP ? depth : o.Height; break;
             }
             Point[] p0 = part.CordinatesPoly.PointAry;
             double low = part is Beam ? p0[0].Z - height : p0.Min(p => p.Z);
+            BuildingStorey storey = _elements.GetBuildingStorey(s);
+            Wall host = (storey.WallAry ?? new Wall[0]).Concat(storey.PertitionAry ?? new Wall[0]).FirstOrDefault(w => w.DoorAry.Concat<ifcCordinates>(w.WindowAry).Concat(w.OpeningAry).Contains(part));
+            if (host != null)
+            {
+                Point a = host.CordinatesPoly.PointAry[0], b = host.CordinatesPoly.PointAry[host.CordinatesPoly.PointAry.Length - 1];
+                Point[] feet = p0.Select(p => CADCalc.MtFootLine(a.X, a.Y, b.X, b.Y, p.X, p.Y)).OrderBy(f => (f.X - a.X) * (b.X - a.X) + (f.Y - a.Y) * (b.Y - a.Y))
+                    .Select(f => new Point { X = f.X, Y = f.Y, Z = low }).ToArray();
+                p0 = new[] { feet[0], feet[feet.Length - 1] };
+                thick = host.Thick;
+            }
             bool axis = p0.Length == 2 && 0 < thick;
 
             IfcSpData data = new IfcSpData();
@@ -176,10 +189,15 @@ namespace TELVOVIO
             data.Hight2 = new PropertyString { Value = low.ToString(), IfcTypeName = solidType, ID = solidID };
             data.SpProperty = property == null ? new List<PropertyString>() : property.ToList();
 
-            DrawSpart(cb, part.ID, data, axis ? Elements.GetSingleLineTo2DPoly(p0[0].X, p0[0].Y, p0[1].X, p0[1].Y, thick).PointAry : part.CordinatesPoly.PointAry);
+            Point[] outline = axis ? Elements.GetSingleLineTo2DPoly(p0[0].X, p0[0].Y, p0[1].X, p0[1].Y, thick).PointAry : p0;
+            double r = part.SweptSolid == null ? 0 : part.SweptSolid.Radius;
+            if (p0.Length == 1 && 0 < r)
+                outline = Enumerable.Range(0, 4).Select(k => new Point { X = p0[0].X + r * Math.Cos(k * Math.PI / 2), Y = p0[0].Y + r * Math.Sin(k * Math.PI / 2), Arc = k % 2 }).ToArray();
+            string group = ((DrawElements)cb.GroupElements(part.ID)).Count == 0 ? part.ID : part.ID + "-" + s;
+            DrawSpart(cb, group, data, outline);
             if (type == Const.SP.TYPE.SPACE)
             {
-                cb.SetCurrentGroup(part.ID);
+                cb.SetCurrentGroup(group);
                 cb.LineColor = (short)Const.SP.COLOR.SPACE;
                 cb.AddString(1, new[] { put.X }, new[] { put.Y }, part.Name);
                 cb.SetCurrentGroup("");

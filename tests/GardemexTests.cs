@@ -10,7 +10,9 @@ using Xunit;
 public class GardemexTests
 {
     // A CSV in the layout the ZENSARA CSV writes: axes X1, X2 (x 0 and 6000) and Y1, Y2 (y 0 and
-    // 5000); on 1F a column at each crossing; on 2F a beam along each axis, then the extra beams.
+    // 5000), the arc Y3 (centre 0,0, radius 10000, from 5 to 95 degrees) and X3 through its start
+    // point at 15 degrees; on 1F a column at each crossing of X1, X2, Y1 and Y2; on 2F a beam along
+    // each of these axes, then the extra beams.
     private static string Csv(params string[] extraBeams)
     {
         var lines = new List<string>
@@ -21,6 +23,8 @@ public class GardemexTests
             "GridAxis\t1\t1\t2\tX2\t0\t6000\t-1000\t6000\t6000\t\t\t\t\t\t#207",
             "GridAxis\t1\t2\t1\tY1\t5000\t-1000\t0\t7000\t0\t\t\t\t\t\t#211",
             "GridAxis\t1\t2\t2\tY2\t0\t-1000\t5000\t7000\t5000\t\t\t\t\t\t#215",
+            "GridAxis\t1\t1\t3\tX3\t0\t7064.16950205025\t95.10029216901944\t12859.72445978466\t1648.014562784144\t\t\t\t\t\t#217",
+            "GridAxisArc\t1\t2\t3\tY3\t0\t9961.946980917455\t871.5574274765817\t0\t-871.5574274765823\t9961.946980917455\t0\t0\t0\t\t10000\t1\t#221",
         };
         string[] crossings = { "0\t0", "6000\t0", "0\t5000", "6000\t5000" };
         for (int no = 1; no <= 4; no++)
@@ -58,11 +62,12 @@ public class GardemexTests
         Assert.Empty(errMsg);
         Assert.True(File.Exists(outPath));
         var grid = new DrawRCGrid(drc, Path.GetTempPath());
-        Assert.Equal(new[] { "1 1 X1 6000", "1 2 X2 0", "2 1 Y1 5000", "2 2 Y2 0" },
+        Assert.Equal(new[] { "1 1 X1 6000", "1 2 X2 0", "1 3 X3 0", "2 1 Y1 5000", "2 2 Y2 0", "2 3 Y3 0" },
             Elements(drc, Config.Tag_Grid).Select(e => grid.GetUserArea(e.ElmNo) ? grid.Type + " " + grid.ID + " " + grid.Name + " " + grid.Dist : "").OrderBy(s => s));
 
         var point = new DrawRCPoint(drc);
-        Assert.Equal(new[] { 1, 2, 3, 4 }, Elements(drc, Config.Tag_GridPoint).Select(e => point.GetUserArea(e.ElmNo, point) ? point.ID : 0).OrderBy(id => id));
+        // The crossing at the arc's start point counts too.
+        Assert.Equal(new[] { 1, 2, 3, 4, 5 }, Elements(drc, Config.Tag_GridPoint).Select(e => point.GetUserArea(e.ElmNo, point) ? point.ID : 0).OrderBy(id => id));
 
         Assert.Equal(4, Elements(drc, 21).Count());
         foreach (DrawElement column in Elements(drc, 21))

@@ -76,7 +76,7 @@ namespace CADBuilderLib
         }
 
         // As GetOnPoint on a line element; on an arc or circle the nearest point of its circle, 0 when
-        // it lies within the arc. -1 for a missing element or another type.
+        // it lies within the arc or a hair past either end. -1 for a missing element or another type.
         public short GetOnPointElm(int nElmNo, double dX, double dY, ref double dXP, ref double dYP)
         {
             DrawElement e = DrawElement(nElmNo);
@@ -87,7 +87,8 @@ namespace CADBuilderLib
             double a = GetVectAngle(dX - e.Cx, dY - e.Cy);
             dXP = e.Cx + e.R * Math.Cos(a * Math.PI / 180.0);
             dYP = e.Cy + e.R * Math.Sin(a * Math.PI / 180.0);
-            return (short)(e.Type == TypeCircle || Normalize(a - e.Sa) <= Normalize(e.Ea - e.Sa) + Eps ? 0 : 1);
+            double from = Normalize(a - e.Sa);
+            return (short)(e.Type == TypeCircle || from <= Normalize(e.Ea - e.Sa) + Eps || 360 - from <= Eps ? 0 : 1);
         }
 
         // Inside test; a point on the outline counts as inside.

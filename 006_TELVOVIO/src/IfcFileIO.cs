@@ -61,14 +61,7 @@ namespace TELVOVIO
                 for (int i = 0; i < _elements.GetGridCount(); i++)
                 {
                     foreach (GridAxis axis in _elements.GetGrid(i).GridAxisAry ?? new GridAxis[0])
-                    {
-                        Point[] p = axis.CordinatesPoly.PointAry;
-                        cb.LineColor = (short)Const.SP.COLOR.BASELINE;
-                        int elmNo = p.Length == 3 && p[1].Arc == 1 ? cb.AddArc(p[0].X, p[0].Y, p[1].X, p[1].Y, p[2].X, p[2].Y) : cb.AddLine(p[0].X, p[0].Y, p[p.Length - 1].X, p[p.Length - 1].Y);
-                        ((DrawElement)cb.DrawElement(elmNo)).SetTag((int)Const.SP.TYPE.BSLINE);
-                        cb.LineColor = 0;
-                        cb.AddString(1, new[] { p[0].X }, new[] { p[0].Y }, axis.Name);
-                    }
+                        DrawBaseLine(cb, axis.CordinatesPoly.PointAry, axis.Name);
                 }
 
                 //階と部位
@@ -202,6 +195,19 @@ namespace TELVOVIO
                 cb.AddString(1, new[] { put.X }, new[] { put.Y }, part.Name);
                 cb.SetCurrentGroup("");
             }
+        }
+
+        /// <summary>
+        /// 通芯を描く: a line, or an arc through three points, on the current layer with the tag
+        /// BSLINE and the colour BASELINE, and its name as text at its start (colour 0).
+        /// </summary>
+        internal static void DrawBaseLine(AxCADBuilder cb, Point[] p, string name)
+        {
+            cb.LineColor = (short)Const.SP.COLOR.BASELINE;
+            int elmNo = p.Length == 3 && p[1].Arc == 1 ? cb.AddArc(p[0].X, p[0].Y, p[1].X, p[1].Y, p[2].X, p[2].Y) : cb.AddLine(p[0].X, p[0].Y, p[p.Length - 1].X, p[p.Length - 1].Y);
+            ((DrawElement)cb.DrawElement(elmNo)).SetTag((int)Const.SP.TYPE.BSLINE);
+            cb.LineColor = 0;
+            cb.AddString(1, new[] { p[0].X }, new[] { p[0].Y }, name);
         }
 
         /// <summary>

@@ -11,7 +11,6 @@ using System;
 using System.Globalization;
 using System.Linq;
 using AxCADBuilderLib;
-using CADBuilderLib;
 using JALTATOR;
 using ZENSARA;
 
@@ -54,12 +53,7 @@ namespace TELVOVIO
                 cb.SetLayerNoInfo((short)Const.CB.LAY.BASELINE, "通芯", true, true, true);
                 cb.SetCurrentGroup("");
                 foreach (stbLoadData.stbAxisData axis in stbLoadData._stbAxisData)
-                {
-                    cb.LineColor = (short)Const.SP.COLOR.BASELINE;
-                    ((DrawElement)cb.DrawElement(cb.AddLine(axis._startX, axis._startY, axis._endX, axis._endY))).SetTag((int)Const.SP.TYPE.BSLINE);
-                    cb.LineColor = 0;
-                    cb.AddString(1, new[] { axis._startX }, new[] { axis._startY }, axis._name);
-                }
+                    IfcFileIO.DrawBaseLine(cb, new[] { new Point { X = axis._startX, Y = axis._startY }, new Point { X = axis._endX, Y = axis._endY } }, axis._name);
 
                 foreach (stbLoadData.stbColumnObject column in stbLoadData._stbColumnObject)
                 {

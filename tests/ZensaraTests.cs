@@ -28,8 +28,8 @@ public class ZensaraTests
     }
 
     // data/two_storeys.ifc: 1F with four columns, two walls (W1 with a door and a window), a
-    // slab with an opening, a space and a line footing; 2F with three beams (G3 above W1) and a
-    // slab; a grid of two by two axes.
+    // slab with an opening, a space and a line footing; 2F with three beams (G3 above W1), a slab
+    // and a parapet, listed in two relations; a grid of two by two axes.
     [Fact]
     public void ReadsStoreysGridAndMembers()
     {
@@ -52,7 +52,9 @@ public class ZensaraTests
         Assert.Equal("0,0,-200 6000,0,-200 6000,5000,-200 0,5000,-200 0,0,-200|200|1", Points(first.SlabAry[0].CordinatesPoly) + "|" + first.SlabAry[0].SweptSolid.Depth + "|" + first.SlabAry[0].OpeningAry.Count);
         Assert.Equal("事務室", first.SpaceAry[0].Name);
 
-        Beam g1 = elements.GetBuildingStorey(1).BeamAry.Single(b => b.Name == "G1");
+        BuildingStorey second = elements.GetBuildingStorey(1);
+        Assert.Equal(new[] { 3, 1, 1, 0 }, new[] { second.BeamAry.Length, second.SlabAry.Length, second.ParapetAry.Length, second.WallAry.Length });
+        Beam g1 = second.BeamAry.Single(b => b.Name == "G1");
         Assert.Equal("0,0,-300 6000,0,-300|600|300|G1|大梁", Points(g1.CordinatesPoly) + "|" + g1.Height + "|" + g1.Thick + "|" + g1.getBeamMark() + "|" + g1.getBeamType());
     }
 

@@ -144,6 +144,7 @@ namespace ZENSARA
                 }
 
 
+                HashSet<BuildingStorey> filledStoreys = new HashSet<BuildingStorey>();
                 //フロア部材データ追加
                 foreach (IfcRelContainedInSpatialStructure relCISS in relCISSs)
                 {
@@ -168,32 +169,34 @@ namespace ZENSARA
                     }
                     if (storeyData != null)
                     {
-                        // The lists are new for each matching relation, and at the end they
-                        // replace the storey's arrays wholesale.
-                        ArrayList footingAry = new ArrayList();
-                        ArrayList footingLineAry = new ArrayList();
-                        ArrayList footingFloorAry = new ArrayList();
-                        ArrayList footingPileAry = new ArrayList();
-                        ArrayList columnAry = new ArrayList();
-                        ArrayList beamAry = new ArrayList();
-                        ArrayList wallAry = new ArrayList();
-                        ArrayList parapetAry = new ArrayList();
-                        ArrayList pertitionAry = new ArrayList();
-                        ArrayList slabAry = new ArrayList();
-                        ArrayList stairAry = new ArrayList();
-                        ArrayList coveringAry = new ArrayList();
-                        ArrayList curtainWallAry = new ArrayList();
-                        ArrayList beamOpeningAry = new ArrayList();
-                        ArrayList wallOpeningAry = new ArrayList();
-                        ArrayList slabOpeningAry = new ArrayList();
-                        ArrayList doorAry = new ArrayList();
-                        ArrayList windowAry = new ArrayList();
-                        // Coverings found in the storey's spaces are placed first, then the
-                        // elements held directly by the storey, and members are registered in that
-                        // order.
+                        // The lists start empty for a storey's first relation and keep the
+                        // members already filled for later ones; at the end they replace the
+                        // storey's arrays.
+                        bool appendToStorey = !filledStoreys.Add(storeyData);
+                        ArrayList footingAry = newStoreyList(appendToStorey, storeyData.FootingAry);
+                        ArrayList footingLineAry = newStoreyList(appendToStorey, storeyData.FootingLineAry);
+                        ArrayList footingFloorAry = newStoreyList(appendToStorey, storeyData.FootingFloorAry);
+                        ArrayList footingPileAry = newStoreyList(appendToStorey, storeyData.FootingPileAry);
+                        ArrayList columnAry = newStoreyList(appendToStorey, storeyData.ColumnAry);
+                        ArrayList beamAry = newStoreyList(appendToStorey, storeyData.BeamAry);
+                        ArrayList wallAry = newStoreyList(appendToStorey, storeyData.WallAry);
+                        ArrayList parapetAry = newStoreyList(appendToStorey, storeyData.ParapetAry);
+                        ArrayList pertitionAry = newStoreyList(appendToStorey, storeyData.PertitionAry);
+                        ArrayList slabAry = newStoreyList(appendToStorey, storeyData.SlabAry);
+                        ArrayList stairAry = newStoreyList(appendToStorey, storeyData.StairAry);
+                        ArrayList coveringAry = newStoreyList(appendToStorey, storeyData.CoveringAry);
+                        ArrayList curtainWallAry = newStoreyList(appendToStorey, storeyData.CurtainWallAry);
+                        ArrayList beamOpeningAry = newStoreyList(appendToStorey, storeyData.BeamOpeningAry);
+                        ArrayList wallOpeningAry = newStoreyList(appendToStorey, storeyData.WallOpeningAry);
+                        ArrayList slabOpeningAry = newStoreyList(appendToStorey, storeyData.SlabOpeningAry);
+                        ArrayList doorAry = newStoreyList(appendToStorey, storeyData.DoorAry);
+                        ArrayList windowAry = newStoreyList(appendToStorey, storeyData.WindowAry);
+                        // Coverings found in the storey's spaces are placed first (on the storey's
+                        // first relation only), then the elements held directly by the storey, and
+                        // members are registered in that order.
                         List<int> relatedIDAry = new List<int>();//内包している部材のIDリスト
                         //スペースの部材（フロア上に部材がない場合の選択層用）
-                        if (storeyData.SpaceAry != null)
+                        if (!appendToStorey && storeyData.SpaceAry != null)
                         {
                             // Every relation whose relating structure is this space is scanned.
                             // Only IfcCovering elements are taken from it, and any other element
@@ -308,6 +311,7 @@ namespace ZENSARA
                                             if (parapet.SweptSolid != null)
                                             {
                                                 parapetAry.Add(parapet);
+                                                break;
                                             }
                                         }
                                         else if (IsPertition(ifcDataAry, ifcDataAryIndex, ifcWallStandardCase, propertyIniFile))
@@ -377,14 +381,15 @@ namespace ZENSARA
                                                 pertitionAry.Add(ifcUsePertition.Wall);
                                                 buildingData.ObjectAry.Add(ifcUsePertition.Wall);
                                                 buildingData.ObjectAryIndex[ifcBasData.GlobalId] = buildingData.ObjectAry.Count - 1;//インデックス登録
+                                                break;
                                             }
                                         }
 
 
-                                        // Parapets and partitions also fall through to here. If
-                                        // getIfcWallData gives valid geometry, the same element is
-                                        // added again as a wall, and its ObjectAryIndex entry then
-                                        // points at the wall object.
+                                        // Parapets and partitions without valid geometry of their
+                                        // own also fall through to here. If getIfcWallData gives
+                                        // valid geometry, the element is added as a wall, and its
+                                        // ObjectAryIndex entry then points at the wall object.
                                         IfcUseWall ifcUseWall = getIfcWallData(ifcBasData.GlobalId, ifcDataAry, ifcDataAryIndex, propertyIniFile);
                                         // The wall and all its openings are skipped unless both
                                         // the solid and the polygon exist.
@@ -795,6 +800,11 @@ namespace ZENSARA
             // The method returns the same Building instance it received, now filled in place.
             return buildingData;
 
+        }
+
+        private static ArrayList newStoreyList(bool keepExisting, ICollection existing)
+        {
+            return keepExisting && existing != null ? new ArrayList(existing) : new ArrayList();
         }
 
         /// <summary>

@@ -714,11 +714,11 @@ namespace ZENSARA
 													double	y2 = cwd.StructFaceAry[i].PointAry[1].Y;
 
 													// When the overlap covers the whole face polygon,
-													// resultP becomes the face's own outline. The Z
-													// values set below are then written into that face.
+													// resultP becomes a copy of the face's own outline. The Z
+													// values set below are then written into that copy.
 													if ((Math.Abs(orgsize - pSize) < 0.1))	
 													{
-														resultP = cwd.StructFaceAry[i];
+														resultP = (PolyPoints)cwd.StructFaceAry[i].DeepCopy();
 														scnt=2;
 													}
 													else

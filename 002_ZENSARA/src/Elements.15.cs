@@ -370,9 +370,10 @@ namespace ZENSARA
             }
             catch (Exception ex)
             {
-                // ret starts as true and is changed only on a miss, so an exception before any
-                // miss, such as a null outline, still returns true.
+                // An exception, such as a null outline, means containment was not confirmed, so
+                // false is returned.
                 Console.WriteLine(ex.Message);
+                ret = false;
             }
 
             return ret;

@@ -706,9 +706,12 @@ namespace ZENSARA
                         lenData[i] = convertMMtoM(lenData[i]) * 1000.0;
                         Perimeter += lenData[i];
                     }
-                    // Only the four side lengths are compared: opposite sides within 0.1 of each
-                    // other take the side-product path. Any other shape uses the polygon area.
-                    if (lenData.Length == 4 && Math.Abs(lenData[0] - lenData[2]) < 0.1 && Math.Abs(lenData[1] - lenData[3]) < 0.1)
+                    // The four side lengths and the two diagonals are compared: opposite sides and
+                    // both diagonals within 0.1 of each other take the side-product path. Any other
+                    // shape uses the polygon area.
+                    Point[] cp = connectionCordinates.CordinatesPoly.PointAry;
+                    if (lenData.Length == 4 && Math.Abs(lenData[0] - lenData[2]) < 0.1 && Math.Abs(lenData[1] - lenData[3]) < 0.1
+                        && Math.Abs(convertMMtoM(CADCalc.MtDist(cp[0].X, cp[0].Y, cp[2].X, cp[2].Y)) * 1000.0 - convertMMtoM(CADCalc.MtDist(cp[1].X, cp[1].Y, cp[3].X, cp[3].Y)) * 1000.0) < 0.1)
                     {
                         //単純な4角であれば、計算式を見て求めておく
                         AreaTemp = ((convertMMtoM(lenData[0])  * convertMMtoM(lenData[1])));

@@ -4,9 +4,9 @@
  * private builder appends fields in a fixed order to a local string and returns it. The builders
  * share the same connectCsvText helpers, and all but the window builder share the same label
  * fallback. Every builder catches any exception, writes its message to the console and returns
- * whatever fields were appended before the failure. A caller can therefore receive a short or
- * empty record instead of an exception. The builders hold no state of their own, so calls can come
- * in any order; the caller supplies the building, floor and sequence numbers.
+ * an empty record, which its caller reports instead of writing a short row. The builders hold no
+ * state of their own, so calls can come in any order; the caller supplies the building, floor and
+ * sequence numbers.
  */
 using System;
 
@@ -25,9 +25,8 @@ namespace ZENSARA
         {
             // Fields go in this order: building code, the fixed code 51, the three numbers passed
             // in, the window centre point, the swept solid's centre, the placement angle in
-            // degrees, OpeningPosition and ID. The catch only logs, so an exception part-way
-            // through leaves wkRec with just the fields appended up to that point, and that
-            // partial text is returned.
+            // degrees, OpeningPosition and ID. After an exception part-way through, the catch
+            // logs it and an empty record is returned.
             String wkRec = "";
 
             try
@@ -65,8 +64,8 @@ namespace ZENSARA
                 wkRec += connectCsvTextDouble(true, true, windowData.CenterPoint.Z);
                 // Only X and Z of the swept solid's centre point are written; its Y is not part of
                 // this record.
-                wkRec += connectCsvTextDouble(true, true, windowData.SweptSolid.CenterPoint.X); //中心位置
-                wkRec += connectCsvTextDouble(true, true, windowData.SweptSolid.CenterPoint.Z);
+                wkRec += windowData.SweptSolid != null ? connectCsvTextDouble(true, true, windowData.SweptSolid.CenterPoint.X) : connectCsvTextString(true, 0, ""); //中心位置
+                wkRec += windowData.SweptSolid != null ? connectCsvTextDouble(true, true, windowData.SweptSolid.CenterPoint.Z) : connectCsvTextString(true, 0, "");
                 wkRec += connectCsvTextDouble(true, true, MtVectAngData);                              //配置角度(度変換）
                 wkRec += connectCsvTextInt(true, windowData.OpeningPosition);                  //壁開口の位置
                 // ID is the last field in every record in this class and is always passed with the
@@ -77,6 +76,7 @@ namespace ZENSARA
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                wkRec = "";
             }
 
             return wkRec;
@@ -89,7 +89,7 @@ namespace ZENSARA
         {
             // Writes building code, the fixed code "61", buzaiNo, the label, floorCode, the stair
             // centre point, buzaiNo again and ID. As in every builder here, an exception is logged
-            // and the partial wkRec is returned.
+            // and an empty wkRec is returned.
             String wkRec = "";
 
             try
@@ -136,6 +136,7 @@ namespace ZENSARA
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                wkRec = "";
             }
 
             return wkRec;
@@ -211,6 +212,7 @@ namespace ZENSARA
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                wkRec = "";
             }
 
             return wkRec;
@@ -328,6 +330,7 @@ namespace ZENSARA
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                wkRec = "";
             }
 
             return wkRec;
@@ -397,7 +400,7 @@ namespace ZENSARA
                 wkRec += connectCsvTextDouble(true, true, wkCoUp);
                 // Properties 3 to 33 are written in index order, each with its own numeric
                 // argument. Property must hold at least 34 entries; with fewer, the first missing
-                // index throws and the record ends at that field.
+                // index throws and an empty record is returned.
                 wkRec += connectCsvTextString(true, 2, footingData.Property[3].Value);
                 wkRec += connectCsvTextString(true, 15, footingData.Property[4].Value);
                 wkRec += connectCsvTextString(true, 2, footingData.Property[5].Value);
@@ -438,6 +441,7 @@ namespace ZENSARA
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                wkRec = "";
             }
 
             return wkRec;
@@ -532,6 +536,7 @@ namespace ZENSARA
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                wkRec = "";
             }
 
             return wkRec;
@@ -648,6 +653,7 @@ namespace ZENSARA
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                wkRec = "";
             }
 
             return wkRec;
@@ -808,10 +814,10 @@ namespace ZENSARA
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                wkRec = "";
             }
 
-            // The result is the full record, or, after a caught exception, the fields appended
-            // before the failure.
+            // The result is the full record, or, after a caught exception, an empty one.
             return wkRec;
         }
     }

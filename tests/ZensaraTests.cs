@@ -27,7 +27,7 @@ public class ZensaraTests
         return string.Join(" ", poly.PointAry.Select(p => p.X + "," + p.Y + "," + p.Z));
     }
 
-    // data/two_storeys.ifc: 1F with four columns, two walls (W1 with a door and a window), a
+    // data/two_storeys.ifc: 1F with four columns, two walls (W1 with a door and a round window), a
     // slab with an opening, a space and a line footing; 2F with three beams (G3 above W1), a slab
     // and a parapet, listed in two relations; a grid of two by two axes.
     [Fact]

@@ -134,13 +134,13 @@ namespace ZENSARA
                 double peri = 0;
                 double area = 0;
 
-                // Circle case: peri = 2πr and area = πr² use the radius exactly as stored, with no
-                // convertMMtoM step or 0.000001 scale. For example, r = 500 gives peri ≈ 3141.59
-                // and area ≈ 785398.16.
+                // Circle case: peri = 2πr uses the radius exactly as stored, and area = πr² is
+                // scaled by 0.000001 like the polygon branch. For example, r = 500 gives
+                // peri ≈ 3141.59 and area ≈ 0.785398.
                 if (openingType == (int)OPENING_TYPE.CIRCLESHAPE)
                 {
                     peri = 6.2831853 * doorData.SweptSolid.Radius;
-                    area = doorData.SweptSolid.Radius * doorData.SweptSolid.Radius * 3.14159265;
+                    area = doorData.SweptSolid.Radius * doorData.SweptSolid.Radius * 3.14159265 * 0.000001;
                 }
                 else
                 {
@@ -345,7 +345,7 @@ namespace ZENSARA
                 if (openingType == (int)OPENING_TYPE.CIRCLESHAPE)
                 {
                     peri = 6.2831853 * windowData.SweptSolid.Radius;
-                    area = windowData.SweptSolid.Radius * windowData.SweptSolid.Radius * 3.14159265;
+                    area = windowData.SweptSolid.Radius * windowData.SweptSolid.Radius * 3.14159265 * 0.000001;
                 }
                 else
                 {

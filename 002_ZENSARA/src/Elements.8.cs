@@ -268,6 +268,7 @@ namespace ZENSARA
       catch (Exception ex)
       {
         Console.WriteLine(ex.Message);
+        throw;
       }
 
       performanceStopwatch.Stop();

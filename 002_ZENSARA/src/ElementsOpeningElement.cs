@@ -176,6 +176,7 @@ namespace ZENSARA
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                platesData = new Plate();
             }
             return platesData;
         }
@@ -343,6 +344,7 @@ namespace ZENSARA
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                memberData = new Member();
             }
             return memberData;
         }
@@ -424,7 +426,7 @@ namespace ZENSARA
                             cnt1++;
                         }
 
-                        if (cnt1 >= 2 && distanceAry[0] < (thick1 + thick2) * 2)
+                        if (!ret && cnt1 >= 2 && distanceAry[0] < (thick1 + thick2) * 2)
                         {
                             ret = true;
                             for (int n = 1; n < 4; n++)
@@ -544,6 +546,7 @@ namespace ZENSARA
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                csvLine = "";
             }
 
             return csvLine;
@@ -581,8 +584,8 @@ namespace ZENSARA
 
             if (classifyId > 0)
             {
-                IfcClassificationReference classifyEntity = (IfcClassificationReference)(ifcDataAry[ifcDataAryIndex[classifyId]]);
-                if (classifyEntity.GetType() == typeof(IfcClassificationReference))
+                IfcClassificationReference classifyEntity = ifcDataAry[ifcDataAryIndex[classifyId]] as IfcClassificationReference;
+                if (classifyEntity != null && classifyEntity.GetType() == typeof(IfcClassificationReference))
                 {
                     ret = classifyEntity.Name;
                 }
@@ -703,7 +706,7 @@ namespace ZENSARA
             for (int i = 1; i < x0list.Count() - 1; i++)
             {
                 //始点から近い順にソート
-                for (int j = 2; j < x0list.Count(); j++)
+                for (int j = i + 1; j < x0list.Count(); j++)
                 {
                     double delta1 = Math.Abs(x0list[0] - x0list[i]) + Math.Abs(y0list[0] - y0list[i]);
                     double delta2 = Math.Abs(x0list[0] - x0list[j]) + Math.Abs(y0list[0] - y0list[j]);

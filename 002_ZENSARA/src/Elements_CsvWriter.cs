@@ -281,11 +281,14 @@ namespace ZENSARA
                 // Computes the overlap between the space and the boundary swept by its depth at
                 // elevation 0. The result supplies the overlap area, the wall outline size, and
                 // the overlap polygon that the beam deductions clip against.
-                retGetAreaSizeSpaceWallOverlapPoly retVal = getAreaSizeSpaceWallOverlapPoly(spaceData, cordinatesNo, connectionCordinates.CordinatesPoly, connectionCordinates.Depth,0);
-                double spaceAreaSizeSub = retVal.OverlapPolyAreaSize;
+                bool hasBoundaryPoly = connectionCordinates != null &&
+                                       connectionCordinates.CordinatesPoly != null &&
+                                       connectionCordinates.CordinatesPoly.PointAry != null;
+                retGetAreaSizeSpaceWallOverlapPoly retVal = hasBoundaryPoly ? getAreaSizeSpaceWallOverlapPoly(spaceData, cordinatesNo, connectionCordinates.CordinatesPoly, connectionCordinates.Depth,0) : default(retGetAreaSizeSpaceWallOverlapPoly);
+                double spaceAreaSizeSub = hasBoundaryPoly ? retVal.OverlapPolyAreaSize : 0;
 
                 //// TeklaStructuresで直線として出力されたIFCファイルより交差部分を面積計算から除く処理
-                if (connectionCordinates.CordinatesPoly.PointAry[1].Arc == 1)
+                if (hasBoundaryPoly && connectionCordinates.CordinatesPoly.PointAry[1].Arc == 1)
                 {
                     // When the boundary's second point carries the arc flag, the wall outline size
                     // replaces the overlap area as the base amount before any conversion or
@@ -295,7 +298,7 @@ namespace ZENSARA
 
                 // With cordinatesNo 0 or no overlap polygon there is nothing to clip beams
                 // against, so the base amount is only converted to square metres.
-                if (cordinatesNo == 0 || retVal.OverLapPoly == null)
+                if (cordinatesNo == 0 || !hasBoundaryPoly || retVal.OverLapPoly == null)
                 {
                     // 検地単位が「mm」であるが、ここでは「m^2」として出力するため、
                     // そのまま値を入れても問題はない
@@ -573,12 +576,17 @@ namespace ZENSARA
                 double spaceAreaSize = 0.0;
                 // Only the overlap area is used here; there is no arc substitution and no beam
                 // deduction as in the wall row.
-                retGetAreaSizeSpaceWallOverlapPoly retVal = getAreaSizeSpaceWallOverlapPoly(spaceData,
-                                                                                            cordinatesNo,
-                                                                                            connectionCordinates.CordinatesPoly,
-                                                                                            connectionCordinates.Depth,0);
+                if (connectionCordinates != null &&
+                    connectionCordinates.CordinatesPoly != null &&
+                    connectionCordinates.CordinatesPoly.PointAry != null)
+                {
+                    retGetAreaSizeSpaceWallOverlapPoly retVal = getAreaSizeSpaceWallOverlapPoly(spaceData,
+                                                                                                cordinatesNo,
+                                                                                                connectionCordinates.CordinatesPoly,
+                                                                                                connectionCordinates.Depth,0);
 
-                spaceAreaSize = retVal.OverlapPolyAreaSize;
+                    spaceAreaSize = retVal.OverlapPolyAreaSize;
+                }
 
                 // 検地単位が「mm」であるが、ここでは「m^2」として出力するため、
                 // そのまま値を入れても問題はない
@@ -878,10 +886,10 @@ namespace ZENSARA
                 csvLine += connectCsvTextString(true, 2, footingData.Property[29].Value);          // 41:杭体繰返し地盤調査採取地盤分類区分
                 csvLine += connectCsvTextString(true, 10, footingData.Property[30].Value);         // 42:杭体繰返し地盤調査採取地盤分類数量
                 csvLine += connectCsvTextString(true, 15, footingData.Property[31].Value);         // 43:杭体繰返し地盤調査採取地盤分類長さ
-                csvLine += connectCsvTextString(true, 10, footingData.Property[32].Value);         // 44:杭頭余盛り取壊し区分
-                csvLine += connectCsvTextString(true, 2, footingData.Property[33].Value);          // 45:杭頭余盛り取壊し数量
-                csvLine += connectCsvTextString(true, 10, footingData.Property[34].Value);         // 46:杭頭余盛り取壊し長さ
-                csvLine += connectCsvTextString(true, 15, footingData.Property[35].Value);         // 47:杭頭余盛り取壊し高さ
+                csvLine += connectCsvTextString(true, 2, footingData.Property[32].Value);          // 44:杭頭余盛り取壊し区分
+                csvLine += connectCsvTextString(true, 10, footingData.Property[33].Value);         // 45:杭頭余盛り取壊し数量
+                csvLine += connectCsvTextString(true, 15, footingData.Property[34].Value);         // 46:杭頭余盛り取壊し長さ
+                csvLine += connectCsvTextString(true, 10, footingData.Property[35].Value);         // 47:杭頭余盛り取壊し高さ
                 csvLine += connectCsvTextString(true, 10, footingData.Property[36].Value);         // 48:杭現地搬入出時間
                 csvLine += connectCsvTextString(true, 15, footingData.Property[37].Value);         // 49:曲げ係数
                 // The unique ID is column 50, after the last property value.

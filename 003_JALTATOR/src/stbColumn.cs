@@ -993,6 +993,14 @@ namespace JALTATOR
                         getStr = stbCommonFunc.GetXMLAttribute(itemElement, ATTRNAME_ID);
                         if (!int.TryParse(getStr, out newData._secNo)) newData._secNo = 0;
 
+                        // 形状
+                        XElement _ElementSteelColumn = _ElementColumnSrc.Element("StbSecSteelColumn");
+                        if (_ElementSteelColumn != null)
+                        {
+                            // 形状（形鋼コ−ド）
+                            newData._data[54] = stbCommonFunc.GetXMLAttribute(_ElementSteelColumn, ATTRNAME_SHAPE);
+                        }
+
                         // ＳＲＣの場合、鉄骨の形状から桁Ｘ方向、桁Ｙ方向を取得
                         for (int i = 0; i < stbLoadData._stbSteelData.Count(); i++)
                         {

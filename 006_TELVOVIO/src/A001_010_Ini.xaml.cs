@@ -322,6 +322,10 @@ namespace TELVOVIO
                 }
 
                 DataGridCellInfo di = dataGrid.CurrentCell;
+                if (di.Column == null)
+                {
+                    return;
+                }
                 ObservableCollection<bindIni> bindTbl = new ObservableCollection<bindIni>();
                 bindTbl = (ObservableCollection<bindIni>)dataGrid.ItemsSource;
 

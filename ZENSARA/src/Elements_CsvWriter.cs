@@ -187,9 +187,10 @@ namespace ZENSARA
                 double wallAreaSize = 0.0;
 
                 //// 面積は壁の芯から求める
-                if (connectionCordinates != null &&
-                    connectionCordinates.CordinatesPoly != null &&
-                    connectionCordinates.CordinatesPoly.PointAry != null )
+                bool hasBoundaryPoly = connectionCordinates != null &&
+                                       connectionCordinates.CordinatesPoly != null &&
+                                       connectionCordinates.CordinatesPoly.PointAry != null;
+                if (hasBoundaryPoly)
                 {
                     // A positive cordinatesNo measures a single edge. Zero or negative values go
                     // to the else branch, which sums every segment; column 4 notes -1 as the
@@ -281,9 +282,6 @@ namespace ZENSARA
                 // Computes the overlap between the space and the boundary swept by its depth at
                 // elevation 0. The result supplies the overlap area, the wall outline size, and
                 // the overlap polygon that the beam deductions clip against.
-                bool hasBoundaryPoly = connectionCordinates != null &&
-                                       connectionCordinates.CordinatesPoly != null &&
-                                       connectionCordinates.CordinatesPoly.PointAry != null;
                 retGetAreaSizeSpaceWallOverlapPoly retVal = hasBoundaryPoly ? getAreaSizeSpaceWallOverlapPoly(spaceData, cordinatesNo, connectionCordinates.CordinatesPoly, connectionCordinates.Depth,0) : default(retGetAreaSizeSpaceWallOverlapPoly);
                 double spaceAreaSizeSub = hasBoundaryPoly ? retVal.OverlapPolyAreaSize : 0;
 
@@ -561,9 +559,10 @@ namespace ZENSARA
                 // cordinatesNo is. The wall row, by contrast, measures a single edge for positive
                 // numbers. It stays 0 when the geometry is null.
                 double curtainWallLineLen = 0.0;
-                if (connectionCordinates != null && 
-                    connectionCordinates.CordinatesPoly != null &&
-                    connectionCordinates.CordinatesPoly.PointAry != null)
+                bool hasBoundaryPoly = connectionCordinates != null &&
+                                       connectionCordinates.CordinatesPoly != null &&
+                                       connectionCordinates.CordinatesPoly.PointAry != null;
+                if (hasBoundaryPoly)
                 {
                     for (int i = 0; i < connectionCordinates.CordinatesPoly.PointAry.Length - 1; i++)
                     {
@@ -576,9 +575,7 @@ namespace ZENSARA
                 double spaceAreaSize = 0.0;
                 // Only the overlap area is used here; there is no arc substitution and no beam
                 // deduction as in the wall row.
-                if (connectionCordinates != null &&
-                    connectionCordinates.CordinatesPoly != null &&
-                    connectionCordinates.CordinatesPoly.PointAry != null)
+                if (hasBoundaryPoly)
                 {
                     retGetAreaSizeSpaceWallOverlapPoly retVal = getAreaSizeSpaceWallOverlapPoly(spaceData,
                                                                                                 cordinatesNo,

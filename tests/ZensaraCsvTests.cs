@@ -36,9 +36,11 @@ public class ZensaraCsvTests
         Assert.Equal("2|0|0|-300|6000|0|-300", g1[3] + "|" + string.Join("|", g1.Skip(9).Take(6)));
         Assert.Equal("30", rows.Single(r => r[0] == flooringKind)[11]);
         Assert.Equal(claddingArea, rows.First(r => r[0] == claddingKind)[11]);
-        // The round window WD1 (r 500) is a circle of 0.79 m².
+        // The round window WD1 and W1's empty round opening (both r 500) are circles of 0.79 m².
         string[] window = rows.Single(r => r[0] == "Window");
         Assert.Equal("2|0.79", window[10] + "|" + window[12]);
+        string[] opening = rows.Single(r => r[0] == "Opening" && r[5] == "3");
+        Assert.Equal("2|0.79", opening[10] + "|" + opening[12]);
         // RS1 (2F, 200 under its level) is written on 1F at its own height.
         Assert.Equal("1|2800", rows.Single(r => r[0] == "Slab" && r[8] == "#231")[5] + "|" + rows.First(r => r[0] == "SlabCordinates" && r.Last() == "#231")[7]);
     }

@@ -754,10 +754,10 @@ namespace ZENSARA
                 if (nType == 2)
                 {
                     // 6.2831853 is 2π and 3.14159265 is π. For example, a radius of 500 gives a
-                    // perimeter of about 3141.59 and an area of about 785398.16. The point list is
+                    // perimeter of about 3141.59 and an area of about 0.79 m². The point list is
                     // not read for circles.
                     Length = 6.2831853 * openingData.SweptSolid.Radius;
-                    Area = openingData.SweptSolid.Radius * openingData.SweptSolid.Radius * 3.14159265;
+                    Area = openingData.SweptSolid.Radius * openingData.SweptSolid.Radius * 3.14159265 * 0.000001;
                 }
                 else
                 {

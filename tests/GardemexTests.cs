@@ -66,8 +66,8 @@ public class GardemexTests
             Elements(drc, Config.Tag_Grid).Select(e => grid.GetUserArea(e.ElmNo) ? grid.Type + " " + grid.ID + " " + grid.Name + " " + grid.Dist : "").OrderBy(s => s));
 
         var point = new DrawRCPoint(drc);
-        // The crossing at the arc's start point counts too.
-        Assert.Equal(new[] { 1, 2, 3, 4, 5 }, Elements(drc, Config.Tag_GridPoint).Select(e => point.GetUserArea(e.ElmNo, point) ? point.ID : 0).OrderBy(id => id));
+        // The crossing at the arc's start point counts too. Each is a grid-line crossing (type 1), not free (0).
+        Assert.Equal(new[] { "1 1 0", "2 1 0", "3 1 0", "4 1 0", "5 1 0" }, Elements(drc, Config.Tag_GridPoint).Select(e => point.GetUserArea(e.ElmNo, point) ? point.ID + " " + point.Type + " " + point.Free : "").OrderBy(s => s));
 
         Assert.Equal(4, Elements(drc, 21).Count());
         foreach (DrawElement column in Elements(drc, 21))

@@ -81,10 +81,10 @@ namespace GARDEMEX
                 ptr += 2;			//exist
                 dp.ID = ele.GetUserAreaLong(ptr);
                 ptr += 4;					//unique
-                dp.Type = ele.GetUserAreaInt(ptr);
-                ptr += 2;			//フリーフォーカス
                 dp.Free = ele.GetUserAreaInt(ptr);
-                ptr += 2;			//有効属性
+                ptr += 2;			//フリーフォーカス
+                dp.Type = ele.GetUserAreaInt(ptr);
+                ptr += 2;			//通り線
                 return true;
             }
             catch (Exception ex) { Console.WriteLine(ex.Message); return false; }

@@ -1150,27 +1150,27 @@ namespace TELVOVIO
                 if (optionSTBeamUnderFloorMode != null)
                 {
                     optionSTBeamUnderFloorMode.IsChecked = false;
-                    optionSTBeamUnderFloorMode.IsEnabled = false;
+                    optionSTBeamUnderFloorMode.IsEnabled = true;
                 }
                 if (optionSTFootingBeamUnderFloorMode != null)
                 {
                     optionSTFootingBeamUnderFloorMode.IsChecked = false;
-                    optionSTFootingBeamUnderFloorMode.IsEnabled = false;
+                    optionSTFootingBeamUnderFloorMode.IsEnabled = true;
                 }
                 if (optionSTSlabUnderFloorMode != null)
                 {
                     optionSTSlabUnderFloorMode.IsChecked = false;
-                    optionSTSlabUnderFloorMode.IsEnabled = false;
+                    optionSTSlabUnderFloorMode.IsEnabled = true;
                 }
                 if (optionSTFootingSlabUnderFloorMode != null)
                 {
                     optionSTFootingSlabUnderFloorMode.IsChecked = false;
-                    optionSTFootingSlabUnderFloorMode.IsEnabled = false;
+                    optionSTFootingSlabUnderFloorMode.IsEnabled = true;
                 }
                 if (optionSTFootingUnderFloorMode != null)
                 {
                     optionSTFootingUnderFloorMode.IsChecked = false;
-                    optionSTFootingUnderFloorMode.IsEnabled = false;
+                    optionSTFootingUnderFloorMode.IsEnabled = true;
                 }
 
             }

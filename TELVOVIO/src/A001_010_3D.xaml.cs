@@ -386,13 +386,13 @@ namespace TELVOVIO
                 //頂点の情報を代入する変数を初期化
                 i = 0;
                 h = 0;
-                xx = new double[n];
-                yy = new double[n];
-                zz = new double[n];
+                xx = new double[Math.Max((int)n, 5)];
+                yy = new double[Math.Max((int)n, 5)];
+                zz = new double[Math.Max((int)n, 5)];
                 nVect = new double[4];
-                dX = new double[n];
-                dY = new double[n];
-                dZ = new double[n];
+                dX = new double[Math.Max((int)n, 5)];
+                dY = new double[Math.Max((int)n, 5)];
+                dZ = new double[Math.Max((int)n, 5)];
                 nVectGl = new double[4];
                 zLevel = new double[2];
                 //時計回りか、反時計回りかをチェックする

@@ -27,9 +27,10 @@ public class ZensaraTests
         return string.Join(" ", poly.PointAry.Select(p => p.X + "," + p.Y + "," + p.Z));
     }
 
-    // data/two_storeys.ifc: 1F with four columns, two walls (W1 with a door and a round window), a
-    // slab with an opening, a space and a line footing; 2F with three beams (G3 above W1), a slab
-    // and a parapet, listed in two relations; a grid of two by two axes.
+    // data/two_storeys.ifc: 1F with four columns, two walls (W1 with a door, a round window and an
+    // empty round opening), a slab with an opening, a space and a line footing; 2F with three beams
+    // (G3 above W1), a slab and a parapet, listed in two relations; a grid of two by two axes. The
+    // building lists its storeys before the site lists the building, and holds a space of no storey.
     [Fact]
     public void ReadsStoreysGridAndMembers()
     {

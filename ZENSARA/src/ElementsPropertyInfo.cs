@@ -666,7 +666,7 @@ namespace ZENSARA
                         IfcBaseData ifcBaseData = (IfcBaseData)ifcDataAry[ifcDataAryIndex[ifcRelAggregates.RelatingObjectID]];
                         if (toLayer == 0)
                         {
-                            if(ifcBaseData.Type == (int)IfcType.IfcSite)
+                            if(buildingStoreyList == null)
                             {
                                 buildingStoreyList = new List<BuildingStorey>();
                             }
@@ -699,7 +699,7 @@ namespace ZENSARA
                             }
                             else if(toLayer == 1)
                             {
-                                if (ifcBaseData.Type == (int)IfcType.IfcSpace)
+                                if (ifcBaseData.Type == (int)IfcType.IfcSpace && spaceList != null)
                                 {
                                     spaceList.Add(getIfcSpaceData(id, ifcDataAry, ifcDataAryIndex, propertyIniFile, tmpSpaceBoundaryl, tmpIfcRelContainedInSpatialStructureLL));
                                 }

@@ -59,12 +59,14 @@ public class ZensaraTests
         Assert.Equal("0,0,-300 6000,0,-300|600|300|G1|大梁", Points(g1.CordinatesPoly) + "|" + g1.Height + "|" + g1.Thick + "|" + g1.getBeamMark() + "|" + g1.getBeamType());
     }
 
-    // An entity the reader does not know, listed among the storey's elements, is passed over.
+    // An entity the reader does not know, listed among the storey's elements, is passed over; a
+    // storey whose spaces are listed in two relations keeps them all.
     [Fact]
     public void UnknownEntityLeavesTheRestLoaded()
     {
         string text = File.ReadAllText("data/two_storeys.ifc")
-            .Replace("#190=IFCRELCONTAINEDINSPATIALSTRUCTURE('0Contained000000000001',$,$,$,(#54,", "#300=IFCFURNISHINGELEMENT('0Furnishing00000000001',$,'Chair',$,$,#14,$,$);\n#190=IFCRELCONTAINEDINSPATIALSTRUCTURE('0Contained000000000001',$,$,$,(#300,#54,");
+            .Replace("#190=IFCRELCONTAINEDINSPATIALSTRUCTURE('0Contained000000000001',$,$,$,(#54,", "#300=IFCFURNISHINGELEMENT('0Furnishing00000000001',$,'Chair',$,$,#14,$,$);\n#190=IFCRELCONTAINEDINSPATIALSTRUCTURE('0Contained000000000001',$,$,$,(#300,#54,")
+            .Replace("$,#21,(#33));", "$,#22,(#33));");
         string path = Path.Combine(Path.GetTempPath(), "zensara_" + Guid.NewGuid().ToString("N") + ".ifc");
         File.WriteAllText(path, text);
 
@@ -72,6 +74,7 @@ public class ZensaraTests
 
         Assert.Equal(2, elements.GetBuildingStoreyCount());
         Assert.Equal(4, elements.GetColumnCount(0));
+        Assert.Equal(new[] { "B01", "事務室" }, elements.GetBuildingStorey(0).SpaceAry.Select(s => s.Name).OrderBy(n => n));
         Assert.Equal(3, elements.GetBeamCount(1));
     }
 

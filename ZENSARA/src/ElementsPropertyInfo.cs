@@ -752,7 +752,7 @@ namespace ZENSARA
                                 {
                                     if (ifcBuildingStorey.Name == buildingStorey.Name)
                                     {
-                                        buildingStorey.SpaceAry = spaceList.ToArray();
+                                        buildingStorey.SpaceAry = (buildingStorey.SpaceAry ?? new Space[0]).Concat(spaceList).ToArray();
                                     }
                                 }
                             }
